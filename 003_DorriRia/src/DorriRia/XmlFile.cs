@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using TaldaVik.CLR;
+
+namespace DorriRia
+{
+    /// <summary>
+    /// 初始化XML 文件委托
+    /// </summary>
+    /// <param name="ls"></param>
+    public delegate void XmlSerialization(List<string[]> ls);
+
+ 
+}
