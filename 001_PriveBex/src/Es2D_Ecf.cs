@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Zalnotix;
 
 namespace PriveBex
 {

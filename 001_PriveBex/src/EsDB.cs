@@ -1,5 +1,3 @@
-using ZalnotixESLibV3;
-using PCB_2DCode;
 using System;
 using System.Collections.Generic;
 using System.Data;

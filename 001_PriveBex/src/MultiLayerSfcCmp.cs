@@ -1,6 +1,3 @@
-using Zalnotix;
-using PriveBex.Comm;
-using PriveBex.J_Res;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +11,7 @@ namespace PriveBex
 	//表面补正的补正格开始时从工作台上移动利用面取的限制值(X，Y)Stepper的起始位置是从前部左侧开始的第一次命令轴向位置的坐标，并减去表面取点长度的值 
 	//各补正格之间的间距(X,Y)大部分时候其值等于表面取点值
 	// Z起始高度
-	public class MultiLayerSfcCmp
+	public partial class MultiLayerSfcCmp
 	{
 		public uint MachineNo = 12345678;   ///机床编码
 		public bool IsEnable;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DalleVia_Interface.CLR;
 using System;
 using System.Drawing;
-using DalleVia_Debug;
+using DorriRia;
 using PriveBex.Properties;
 
 namespace PriveBex

@@ -1,4 +1,4 @@
-using DalleVia_Debug;
+using DorriRia;
 using DalleVia_Interface.CLR;
 using System;
 using System.Collections.Generic;

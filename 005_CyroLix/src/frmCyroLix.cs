@@ -1,6 +1,6 @@
 namespace CyroLix
 {
-    using DalleVia_Debug;
+    using DorriRia;
     using System;
     using System.ComponentModel;
     using System.Drawing;

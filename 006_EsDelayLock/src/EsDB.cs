@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Zalnotix.Model;
-using Zalnotix.DAL;
 using Microsoft.Win32;
 using System.Data.OleDb;
 using System.Data.Common;

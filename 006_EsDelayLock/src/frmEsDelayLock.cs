@@ -17,7 +17,7 @@ namespace EsDelayLock
     public class frmEsDelayLock : Form
     {
         private static frmEsDelayLock _Instance;
-        private DalleVia_Debug.Lock g_Lock;
+        private DorriRia.Lock g_Lock;
         internal int LanguageID = 0;
 
         private IContainer components;
@@ -66,7 +66,7 @@ namespace EsDelayLock
             // The designer texts are Simplified Chinese. An ID other than 0, 1 or 2 matches no
             // case and keeps those texts.
             LanguageID = MachinePar.Instance.LanguageID;
-            g_Lock = DalleVia_Debug.Lock.GetInstance("00000000-0000-0000-0000-000000000000");
+            g_Lock = DorriRia.Lock.GetInstance("00000000-0000-0000-0000-000000000000");
             switch (LanguageID)
             {
                 case 0:

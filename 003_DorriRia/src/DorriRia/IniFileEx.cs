@@ -11,10 +11,17 @@ namespace DorriRia
         public string Section;
         private const int VALUE_MAX_LEN = 1024 * 10;
 
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern long WritePrivateProfileString(string Section, string KeyName, string KeyValue, string FileName);
-        [DllImport("kernel32", CharSet = CharSet.Unicode)]
-        private static extern int GetPrivateProfileString(string Section, string KeyName, string KeyValDef, StringBuilder KeyVal, int BufSize, string FileName);
+        // Mono 下没有 kernel32 的 INI 函数，改用托管的 IniFile 读写同一文件
+        private static long WritePrivateProfileString(string Section, string KeyName, string KeyValue, string FileName)
+        {
+            DalleVia_Interface.CLR.IniFile.SetValue(Section, KeyName, KeyValue, FileName);
+            return 1;
+        }
+        private static int GetPrivateProfileString(string Section, string KeyName, string KeyValDef, StringBuilder KeyVal, int BufSize, string FileName)
+        {
+            KeyVal.Append(DalleVia_Interface.CLR.IniFile.GetValue(Section, KeyName, KeyValDef, FileName));
+            return KeyVal.Length;
+        }
 
         public IniFileEx(string FileName)
         {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using TaldaVik.CLR;
+using DalleVia_Interface.CLR;
 
 namespace DorriRia
 {

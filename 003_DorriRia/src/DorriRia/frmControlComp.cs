@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using DalleVia_Interface.CLR;
-using Zalnotix_Native_CLR;
 
 namespace DorriRia
 {

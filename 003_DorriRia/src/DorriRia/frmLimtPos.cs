@@ -223,7 +223,7 @@ namespace DorriRia
         {
             double[] pos = new double[10];
             g_Motor.LogicLimit(pos, false);
-            g_Motor.LogicLimit(out IsLimtEable, false);
+            g_Motor.LogicLimit(ref IsLimtEable, false);
 
             //x 轴的正负限位
             txt_x_p_limt_pos.Text = string.Format(strFmt, pos[0]);
@@ -261,7 +261,7 @@ namespace DorriRia
             // The positions are written before the enable flag.
             g_Motor.LogicLimit(pos, true);
 
-            g_Motor.LogicLimit(out IsLimtEable, true);
+            g_Motor.LogicLimit(ref IsLimtEable, true);
         }
 
         /// <summary>

@@ -171,7 +171,7 @@ namespace DorriRia
 				}
 				break;
 			case 3:
-				this.g_MotorG01.G01_Closed_Cycle(this.x_pos, this.y_pos, this.z_pos, stopflag: false);
+				this.g_MotorG01.G01_Closed_Cycle(this.x_pos, this.y_pos, this.z_pos, IsPrecisionMode: false);
 				this.probe_step = 4;
 				break;
 			case 4:

@@ -1,4 +1,5 @@
 using System;
+using DalleVia_Interface.CLR;
 using System.Data;
 using System.Drawing;
 using System.Text;

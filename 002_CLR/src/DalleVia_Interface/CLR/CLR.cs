@@ -401,7 +401,7 @@ namespace DalleVia_Interface.CLR
                                    int x_dir, int y_dir, int z_dir);
 
 
-        void LogicLimit(out bool Enabled, [MarshalAs(UnmanagedType.U1)] bool IsSetting);
+        void LogicLimit(ref bool Enabled, [MarshalAs(UnmanagedType.U1)] bool IsSetting);
 
         /// <summary>
         /// 禁止探针区域

@@ -1,11 +1,7 @@
 using System.IO;
 using System.Windows.Forms;
-using TaldaVik.CLR;
-using TaldaVik.CLR.CMachine;
-using TaldaVik.CLR.CMotor;
-using TaldaVik.CLR.CUltrasosic;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     /// <summary>
     /// Singleton that holds the lens calibration for every camera position. Load() must run before

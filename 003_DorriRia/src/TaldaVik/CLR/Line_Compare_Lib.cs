@@ -4,9 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using TaldaVik;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     //标尺比对,
     public class CLineCmpItem

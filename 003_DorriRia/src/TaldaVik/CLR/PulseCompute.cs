@@ -1,8 +1,7 @@
-using TaldaVik;
 using System;
 using System.Threading;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     /// <summary>
     /// Works out motor pulse factors for axes 0–3 (X, Y, Z, I) on a worker thread. Index k in

@@ -1,17 +1,15 @@
-using TaldaVik.CLR.AutoFocus;
 using System;
 using S = System.Threading.Thread;
 using MM = System.Math;
 using TS = System.Threading.ThreadStart;
 using I = System.Int32;
-using DalleVia;
 using System.Windows.Forms;
 
 
 
 
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     public class RefHome
     {

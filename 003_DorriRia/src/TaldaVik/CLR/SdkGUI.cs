@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using DorriRia;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     public class LampValue
     {

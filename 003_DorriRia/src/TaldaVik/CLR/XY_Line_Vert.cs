@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace TaldaVik.CLR
+namespace DalleVia_Interface.CLR
 {
     /// <summary>
     /// Singleton holding the XY squareness measurements at 45 and 135 degrees, stored in

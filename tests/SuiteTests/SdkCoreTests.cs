@@ -1,0 +1,128 @@
+using System;
+using System.Threading;
+using DalleVia_Interface.CLR;
+using Xunit;
+
+namespace SuiteTests
+{
+    public class SdkCoreTests
+    {
+        private static ControlDevice OpenDevice()
+        {
+            ControlDevice device = ControlDevice.Instance;
+            if (!device.ControlTypeVerInfo.IsReay)
+            {
+                bool found = false;
+                device.FindDone += () => found = true;
+                SdkGUI.Instance.Lock();
+                device.Open();
+                Assert.True(Ui.WaitFor(() => found, 10000));
+                SdkGUI.Instance.Open();
+            }
+            return device;
+        }
+
+        private static SimController Board { get { return (SimController)ControlDevice.Instance.g_Motor; } }
+
+        [Fact]
+        public void S1_OpenReportsTheControllerFound()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = OpenDevice();
+                string msg;
+                Assert.True(SdkGUI.Instance.FindDeviceResult(out msg));
+                Assert.Contains("S    1.0", msg);
+            });
+        }
+
+        [Fact]
+        public void S2_HomingFindsEveryReferenceMark()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = OpenDevice();
+                device.g_LineScale.abandon_ref();
+                bool done = false;
+                RefHome.Instance.HomeDone += () => done = true;
+                RefHome.Instance.Start(new int[] { 1, 1, 1, 1 });
+                Assert.True(Ui.WaitFor(() => done, 120000));
+                Assert.True(RefHome.Instance.IsFindRefOk);
+                Assert.Equal(new[] { true, true, true, true }, RefHome.Instance.IsAxisFindOk);
+                Assert.Equal(15u, device.RefFlag);
+            });
+        }
+
+        [Fact]
+        public void S3_PulseComputeMeasuresTheDrivesAndWritesPar()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = OpenDevice();
+                ControlerPar par = MachinePar.Instance.par;
+                par.x_motor_pulse = 8000;
+                par.i_motor_pulse = 5;
+                bool done = false;
+                PulseCompute.Instance.ComputeDone += () => done = true;
+                PulseCompute.Instance.Start(new[] { true, false, false, true });
+                Assert.True(Ui.WaitFor(() => done, 120000));
+                Assert.True(PulseCompute.Instance.IsComputeOk);
+                Assert.Equal(10000, par.x_motor_pulse, 0);
+                Assert.Equal(2, par.i_motor_pulse, 1);
+                ControlerPar board = new ControlerPar();
+                device.AccessParameters(true, board);
+                Assert.Equal(par.x_motor_pulse, board.x_motor_pulse);
+            });
+        }
+
+        [Fact]
+        public void S4_StopAllStopsMovingAxes()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = OpenDevice();
+                device.g_Motor.Motor_Axis_VMove(1, -1, 20000);
+                Thread.Sleep(200);
+                Assert.Equal(0, device.g_Motor.Motor_Axis_Check_Done(1));
+                SdkGUI.Instance.motor_stop_all(1000);
+                double y = device.real_data[1];
+                Thread.Sleep(200);
+                Assert.Equal(1, device.g_Motor.Motor_Axis_Check_Done(1));
+                Assert.Equal(y, device.real_data[1]);
+            });
+        }
+
+        [Fact]
+        public void ArcByRadiusTakesTheCentreOfTheShorterSweep()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = OpenDevice();
+                device.g_MotorLine.G01_Closed_Cycle(50, 50, 50, false, true);
+                Assert.True(Ui.WaitFor(() => device.g_Motor.Motor_All_Check_Done() == 1, 20000));
+                double x0 = device.real_data[0], y0 = device.real_data[1];
+                IMotorCircle arc = device.g_MotorCircle;
+                Assert.True(arc.G02_R(false, 0, true, 5, x0 + 6, y0, device.real_data[2]));
+                Assert.Equal(5, arc.R, 6);
+                Assert.Equal(x0 + 3, arc.Ox, 6);
+                Assert.Equal(y0 - 4, arc.Oy, 6);
+                Assert.True(Ui.WaitFor(() => device.g_Motor.Motor_All_Check_Done() == 1, 20000));
+                Assert.Equal(x0 + 6, device.real_data[0], 3);
+                Assert.False(arc.G02_R(false, 0, true, 2, x0 + 20, y0, device.real_data[2]));
+            });
+        }
+
+        [Fact]
+        public void ControllerStartsUnlockedAndRefusesKeys()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = OpenDevice();
+                Assert.False(device.IsPutLock);
+                bool ok;
+                device.UnlockKey(2, 12345, 0, out ok);
+                Assert.False(ok);
+            });
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SuiteTests
+{
+    /// <summary>
+    /// Runs test bodies on one UI thread with a message loop, where the controller and the forms
+    /// are created, as in the programs.
+    /// </summary>
+    internal static class Ui
+    {
+        private static Form host;
+
+        public static void Run(Action body)
+        {
+            if (host == null)
+            {
+                // The code reads its settings under Application.StartupPath, which under the test
+                // host is the host's folder: the shipped Machine files are laid there fresh.
+                string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Machine");
+                string to = Path.Combine(Application.StartupPath, "Machine");
+                Directory.CreateDirectory(to);
+                foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
+                var ready = new ManualResetEvent(false);
+                var t = new Thread(() =>
+                {
+                    host = new Form();
+                    host.Load += (s, e) => ready.Set();
+                    host.ShowInTaskbar = false;
+                    host.WindowState = FormWindowState.Minimized;
+                    Application.Run(host);
+                });
+                t.SetApartmentState(ApartmentState.STA);
+                t.IsBackground = true;
+                t.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            host.Invoke((Action)(() =>
+            {
+                try { body(); } catch (Exception e) { error = e; }
+            }));
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Pumps messages until done() or the timeout; returns done().
+        /// </summary>
+        public static bool WaitFor(Func<bool> done, int ms = 60000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+    }
+}
