@@ -540,7 +540,8 @@ namespace Es2dLock
         /// </summary>
         void LoadInfo()
         {
-            rtxInfo.Lines = null;
+            // Mono 的 TextBoxBase.Lines 不接受 null，改为清空文字
+            rtxInfo.Text = "";
             string InfoFile = (Environment.GetEnvironmentVariable("WinDir") +
                               "\\security\\EsLockInfo.txt");
             string[] lines =null;

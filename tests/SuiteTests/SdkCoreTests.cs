@@ -7,7 +7,7 @@ namespace SuiteTests
 {
     public class SdkCoreTests
     {
-        private static ControlDevice OpenDevice()
+        internal static ControlDevice OpenDevice()
         {
             ControlDevice device = ControlDevice.Instance;
             if (!device.ControlTypeVerInfo.IsReay)

@@ -49,6 +49,51 @@ namespace SuiteTests
         }
 
         /// <summary>
+        /// Texts of the message boxes answered by Answer, in order.
+        /// </summary>
+        public static readonly System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// Until disposed, answers each message box that opens with the button of the given result
+        /// (the first button when it has none) and keeps its text in Messages.
+        /// </summary>
+        public static IDisposable Answer(DialogResult result)
+        {
+            Messages.Clear();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                    Messages.Add(GetField<string>(f, "msgbox_text"));
+                    Button pick = null;
+                    foreach (Control c in f.Controls)
+                        if (c is Button b && (pick == null || b.DialogResult == result)) pick = b;
+                    pick.PerformClick();
+                    break;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        public static T GetField<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>
         /// Pumps messages until done() or the timeout; returns done().
         /// </summary>
         public static bool WaitFor(Func<bool> done, int ms = 60000)

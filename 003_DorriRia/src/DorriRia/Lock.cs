@@ -66,14 +66,11 @@ namespace DorriRia
             catch { }
 
             Bitmap bmp = new Bitmap(xDstWidth, yDstHeight);
-            Graphics gs = control.CreateGraphics();
             Graphics gd = Graphics.FromImage(bmp);
 
-            IntPtr hDcSrc = gs.GetHdc();
-            IntPtr hDcDst = gd.GetHdc();
-            StretchBlt(hDcDst, xDstPos, yDstPos, xDstWidth, yDstHeight, hDcSrc, xSrcPos, ySrcPos, xSrcWidth, ySrcHeight, 0x00CC0020);
-            gs.ReleaseHdc(hDcSrc);
-            gd.ReleaseHdc(hDcDst);
+            // Mono 没有 gdi32 的 StretchBlt：用托管的 CopyFromScreen 复制控件上同一块区域
+            gd.CopyFromScreen(control.PointToScreen(new Point(xSrcPos, ySrcPos)), new Point(xDstPos, yDstPos), new Size(xSrcWidth, ySrcHeight));
+            gd.Dispose();
 
             bmp.Save(file);
         }
