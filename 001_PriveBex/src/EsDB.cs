@@ -75,15 +75,26 @@ namespace PriveBex
 
             DataSet ds = new DataSet();
             DataTable dt = null;
-            dt = ds.Tables.Add("Server");
-            dt.Columns.Add("ServerIP");
-            dt.Columns.Add("ServerID");
-            dt.Columns.Add("ServerPwd");
+            try
+            {
+                // 与 FTPClient.Init 相同：读配置文件，读不到时用内置的地址
+                ds.ReadXml(FilePath);
+                dt = ds.Tables["Server"];
+                dt.Rows[0][0].ToString();
+            }
+            catch
+            {
+                ds = new DataSet();
+                dt = ds.Tables.Add("Server");
+                dt.Columns.Add("ServerIP");
+                dt.Columns.Add("ServerID");
+                dt.Columns.Add("ServerPwd");
 
-            dt.Rows.Add();
-            dt.Rows[0][0] = Fun_Secret("203.0.113.10");
-            dt.Rows[0][1] = Fun_Secret("ecfservice2d");
-            dt.Rows[0][2] = Fun_Secret("<DB_PASSWORD>");
+                dt.Rows.Add();
+                dt.Rows[0][0] = Fun_Secret("203.0.113.10");
+                dt.Rows[0][1] = Fun_Secret("ecfservice2d");
+                dt.Rows[0][2] = Fun_Secret("<DB_PASSWORD>");
+            }
 
             int ss = 0;
             int.TryParse(ds.Tables[0].Rows[0][1].ToString(), out ss);

@@ -471,9 +471,10 @@ namespace PriveBex
             EcfBurner re_data = new EcfBurner();
             re_data.Init(axis);
 
-            //烧写
+            //烧写，再读回比对
             bool ok = Write();
-            IsBurnerOk = ok;
+            Read(re_data);
+            IsBurnerOk = Check(re_data) && ok;
         }
 
         bool Write()

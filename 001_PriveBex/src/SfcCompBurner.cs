@@ -208,7 +208,7 @@ namespace PriveBex
                 // Step 5 makes the next tick stop the timer, show the final text and enable the
                 // write button again.
                 step = 5;
-                strMsg = strMsgList[3];
+                strMsg = IsWriteOk ? strMsgList[3] : strMsgList[4];
                 g_Device.SetCRC(true);
 
             }).Start();

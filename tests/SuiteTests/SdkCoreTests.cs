@@ -10,15 +10,13 @@ namespace SuiteTests
         internal static ControlDevice OpenDevice()
         {
             ControlDevice device = ControlDevice.Instance;
-            if (!device.ControlTypeVerInfo.IsReay)
-            {
-                bool found = false;
-                device.FindDone += () => found = true;
-                SdkGUI.Instance.Lock();
-                device.Open();
-                Assert.True(Ui.WaitFor(() => found, 10000));
-                SdkGUI.Instance.Open();
-            }
+            bool found = false;
+            Action done = () => found = true;
+            device.FindDone += done;
+            device.Open();
+            Assert.True(Ui.WaitFor(() => found, 10000));
+            device.FindDone -= done;
+            SdkGUI.Instance.Open();
             return device;
         }
 

@@ -1,0 +1,185 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DalleVia_Interface.CLR;
+using PriveBex;
+using Xunit;
+
+namespace SuiteTests
+{
+    public class PriveBexTests
+    {
+        private static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", name);
+        }
+
+        private static void Click(Form frm, string handler)
+        {
+            Ui.Call(frm, handler, frm, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void P1_StartsThroughTheSplashToTheMainWindow()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            var psi = new ProcessStartInfo("mono", "PriveBex.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                bool shown = false;
+                for (int i = 0; i < 100 && !shown && !p.HasExited; i++)
+                {
+                    Thread.Sleep(200);
+                    var q = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
+                    shown = q.StandardOutput.ReadToEnd().Contains("LinearScale Compensation library Burner 3.0");
+                    q.WaitForExit();
+                }
+                bool alive = !p.HasExited;
+                if (alive) p.Kill();
+                Assert.True(shown);
+                Assert.True(alive);
+            }
+        }
+
+        [Fact]
+        public void P2_P3_P4_EcfFromFileBurnsAndVerifiesPerAxis()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                var frm = new frmMain();
+                var burner = new EcfBurner();
+                burner.Init(1);
+                Assert.True(burner.LoadCodeFile(frm.LoadEcfFile(Data("axis.ecf"))));
+                var worker = new Thread(burner.Burner);
+                worker.Start();
+                Assert.True(Ui.WaitFor(() => !worker.IsAlive, 30000));
+                Assert.True(burner.IsBurnerOk, burner.strCheckMsg);
+                Assert.Equal("", burner.strCheckMsg);
+                uint no;
+                double point;
+                device.g_CmpLib.GetNo(1, out no);
+                device.g_CmpLib.GetNoLineCmpPoint(1, 2, out point);
+                Assert.Equal(12345678u, no);
+                Assert.Equal(-0.0021, point);
+
+                // A point changed on the controller is reported by the read-back check.
+                device.g_CmpLib.SetNoLineCmpPoint(1, 2, 0.05);
+                var read = new EcfBurner();
+                read.Init(1);
+                Ui.Call(burner, "Read", read);
+                Assert.False(burner.Check(read));
+                Assert.Contains("compensation point error", burner.strCheckMsg);
+                frm.Dispose();
+            });
+        }
+
+        [Fact]
+        public void EcfParsingRejectsInconsistentTables()
+        {
+            string[] good = File.ReadAllLines(Data("axis.ecf"));
+            var burner = new EcfBurner();
+            Assert.True(burner.LoadCodeFile(good));
+            Assert.Equal(12345678u, burner.LinearScaleNo);
+            Assert.Equal(5, burner.NoLinePoint.Count);
+            // L must equal S * P.
+            Assert.False(new EcfBurner().LoadCodeFile(good.Select(l => l == "L, 100" ? "L, 120" : l).ToArray()));
+            // D indices must run 0..S.
+            Assert.False(new EcfBurner().LoadCodeFile(good.Where(l => l != "D, 3, 0.0030").ToArray()));
+            // I and J each need 0..M.
+            Assert.False(new EcfBurner().LoadCodeFile(good.Where(l => l != "J, 1, 60.002").ToArray()));
+        }
+
+        [Fact]
+        public void P5_SfcDownloadsByFtpAndLoads_P6_SavesAndReloads()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "sfc-ftp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "files.sfc"));
+            File.Copy(Data("table.sfc"), Path.Combine(root, "files.sfc", "m1.sfc"));
+            var ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -d " + root) { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                Thread.Sleep(1500);
+                Ui.Run(() =>
+                {
+                    SdkCoreTests.OpenDevice();
+                    var frm = new frmMain();
+                    MultiLayerSfcCmp sfc = MultiLayerSfcCmp.Instance;
+                    sfc.MachineNo = 1;
+                    Ui.GetField<TextBox>(frm, "txtSfcName").Text = "m1.sfc";
+                    Click(frm, "btnFTP下载_Click");
+                    Assert.StartsWith("SFC 已载入", Ui.GetField<RichTextBox>(frm, "rtxMsg").Text);
+                    Assert.Equal(12345678u, sfc.MachineNo);
+                    Assert.Equal(0.003, sfc.lib[0].tab[2, 1].X, 6);
+                    Assert.Equal("12345678", EsNoDB.machine_no);
+
+                    string saved = Path.Combine(root, "saved.sfc");
+                    Assert.True(sfc.SaveToTxt(saved));
+                    sfc.lib[0].tab[2, 1].X = 0;
+                    Assert.True(sfc.LoadFromTxt(saved));
+                    Assert.Equal(0.003, sfc.lib[0].tab[2, 1].X, 6);
+                    Assert.Equal(-0.004, sfc.lib[0].tab[2, 1].Y, 6);
+                    frm.Dispose();
+                });
+            }
+            finally
+            {
+                ftp.Kill();
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void P7_P8_P9_SfcBurnsReadsBackAndChecks()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                var frm = new frmMain();
+                frm.Show();
+                Assert.True(MultiLayerSfcCmp.Instance.LoadFromTxt(Data("table.sfc")));
+                var rtx = Ui.GetField<RichTextBox>(frm, "rtxMsg");
+                string noFile = Path.Combine(Application.StartupPath, "Machine", "EsNo.txt");
+                if (File.Exists(noFile)) File.Delete(noFile);
+                EsNoDB.machine_no = "12345678";
+
+                Click(frm, "btn写入立体面补偿_Click");
+                Assert.True(Ui.WaitFor(() => Ui.GetField<Button>(frm, "btn写入立体面补偿").Enabled, 30000));
+                Assert.Equal("21 ordor Volumtoin Compensation Success", rtx.Text);
+                Assert.StartsWith(DateTime.Now.Year.ToString(), File.ReadAllText(noFile));
+                Assert.Contains(",12345678,", File.ReadAllText(noFile));
+                double x, y;
+                device.g_SfcCompensation.GetSfcPoint(2, 1, 0, out x, out y);
+                Assert.Equal(0.003, x, 6);
+
+                Click(frm, "btn读取立体面补偿_Click");
+                Assert.True(Ui.WaitFor(() => Ui.GetField<Button>(frm, "btn读取立体面补偿").Enabled, 30000));
+                Assert.Equal("已完成读取21项补偿数据", rtx.Text);
+                Click(frm, "btn校正立体面补偿_Click");
+                Assert.True(Ui.WaitFor(() => rtx.Text.StartsWith("已完成校正"), 30000));
+
+                // A point that differs on the controller stops the check at that point.
+                device.g_SfcCompensation.SetSfcPoint(2, 1, 0, 0.1, y);
+                Click(frm, "btn读取立体面补偿_Click");
+                Assert.True(Ui.WaitFor(() => rtx.Text == "已完成读取21项补偿数据", 30000));
+                Click(frm, "btn校正立体面补偿_Click");
+                Assert.True(Ui.WaitFor(() => rtx.Text.StartsWith("点 X 0.1"), 30000));
+                frm.Close();
+            });
+        }
+
+        [Fact]
+        public void P10_DatabaseUnreachableGivesIsDbOkFalseAndNoEcf()
+        {
+            EsDB db = EsDB.Instance;
+            db.InitDB();
+            db.CheckIDbIsOk();
+            Assert.False(db.IsDbOk);
+            Assert.Null(db.getEcf("12345678", true));
+        }
+    }
+}
