@@ -292,7 +292,8 @@ namespace DalleVia_Interface.CLR
 
         private static int[] PlaneAxes(int control_plane)
         {
-            return control_plane == 1 ? new[] { 0, 2, 1 } : control_plane == 2 ? new[] { 1, 2, 0 } : new[] { 0, 1, 2 };
+            // 1 XY, 2 ZX, 3 YZ
+            return control_plane == 2 ? new[] { 0, 2, 1 } : control_plane == 3 ? new[] { 1, 2, 0 } : new[] { 0, 1, 2 };
         }
 
         /// <summary>

@@ -100,13 +100,13 @@ namespace SuiteTests
                 Assert.True(Ui.WaitFor(() => device.g_Motor.Motor_All_Check_Done() == 1, 20000));
                 double x0 = device.real_data[0], y0 = device.real_data[1];
                 IMotorCircle arc = device.g_MotorCircle;
-                Assert.True(arc.G02_R(false, 0, true, 5, x0 + 6, y0, device.real_data[2]));
+                Assert.True(arc.G02_R(false, 1, true, 5, x0 + 6, y0, device.real_data[2]));
                 Assert.Equal(5, arc.R, 6);
                 Assert.Equal(x0 + 3, arc.Ox, 6);
                 Assert.Equal(y0 - 4, arc.Oy, 6);
                 Assert.True(Ui.WaitFor(() => device.g_Motor.Motor_All_Check_Done() == 1, 20000));
                 Assert.Equal(x0 + 6, device.real_data[0], 3);
-                Assert.False(arc.G02_R(false, 0, true, 2, x0 + 20, y0, device.real_data[2]));
+                Assert.False(arc.G02_R(false, 1, true, 2, x0 + 20, y0, device.real_data[2]));
             });
         }
 

@@ -90,7 +90,12 @@ namespace SuiteTests
 
         public static void Call(object o, string method, params object[] args)
         {
-            o.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(o, args);
+            Invoke(o, method, args);
+        }
+
+        public static object Invoke(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(o, args);
         }
 
         /// <summary>

@@ -361,10 +361,11 @@ namespace DorriRia
                     break;
                 Thread.Sleep(100);
             }
-            this.Invoke(ac);
-
+            // A stop has already re-enabled the controls, so it returns before they are disabled.
             if (IsStop)
                 return;
+            this.Invoke(ac);
+
             // Waits 200 ms after motion reports done before sampling real_data.
             Thread.Sleep(200);
 

@@ -395,6 +395,7 @@ namespace DorriRia
             this.chbProbeRebound.TabIndex = 28;
             this.chbProbeRebound.Text = "Open the Z axis  brake";
             this.chbProbeRebound.UseVisualStyleBackColor = true;
+            this.chbProbeRebound.Click += new System.EventHandler(this.chbProbeRebound_Click);
             // 
             // btnAbandonRef
             // 

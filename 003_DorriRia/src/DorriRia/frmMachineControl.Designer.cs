@@ -186,8 +186,6 @@ namespace DorriRia
             this.btnStop.Text = "●";
             this.btnStop.UseVisualStyleBackColor = false;
             this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
-            this.btnStop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btn_move_MouseDown);
-            this.btnStop.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btn_move_MouseUp);
             // 
             // btn_y_n_move
             // 

@@ -334,8 +334,6 @@ namespace DorriRia
             int speed = 0;
             int acc = 0;
             int dcc = 0;
-            // btnStop is also wired to this method. No branch matches it, so Axis, dir, speed and
-            // dcc all stay 0.
             if (btn_x_p_move == sender)
             {
                 Axis = 0;

@@ -823,8 +823,8 @@ namespace DorriRia
                 return;
             }
 
-            // This button passes the center X/Y/Z boxes in the I/J/K parameter slots, not the
-            // I/J/K boxes.
+            // This button reads the center X/Y/Z boxes and passes them as offsets from the start
+            // point in the linear-move boxes, as IJK() computes the I/J/K boxes.
             bflag = Double.TryParse(txt_x_center_point.Text, out i_real_parameter);
             if (!bflag)
             {
@@ -849,6 +849,14 @@ namespace DorriRia
                 txt_z_center_point.Focus();
                 return;
             }
+
+            double x_start, y_start, z_start;
+            double.TryParse(txt_x_g01.Text, out x_start);
+            double.TryParse(txt_y_g01.Text, out y_start);
+            double.TryParse(txt_z_g01.Text, out z_start);
+            i_real_parameter -= x_start;
+            j_real_parameter -= y_start;
+            k_real_parameter -= z_start;
 
             bflag = g_MotorG02.G02_IJK(IsAbsClose, control_plane, rotate_dir, x_end, y_end, z_end, i_real_parameter, j_real_parameter, k_real_parameter);
             if (bflag)
