@@ -24,6 +24,7 @@ namespace SuiteTests
                 // host is the host's folder: the shipped Machine files are laid there fresh.
                 string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Machine");
                 string to = Path.Combine(Application.StartupPath, "Machine");
+                if (Directory.Exists(Path.Combine(Application.StartupPath, "machine"))) Directory.Delete(Path.Combine(Application.StartupPath, "machine"), true);
                 Directory.CreateDirectory(to);
                 foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
                 var ready = new ManualResetEvent(false);
@@ -72,6 +73,24 @@ namespace SuiteTests
                         if (c is Button b && (pick == null || b.DialogResult == result)) pick = b;
                     pick.PerformClick();
                     break;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Until disposed, hands each visible form of the given type name, once, to act.
+        /// </summary>
+        public static IDisposable OnForm(string typeName, Action<Form> act)
+        {
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == typeName && f.Visible && seen.Add(f)) { act(f); break; }
                 }
             };
             timer.Start();

@@ -478,6 +478,9 @@ namespace DorriRia
         /// </summary>
         private void tb整体_TextChanged(object sender, EventArgs e)
         {
+            // Setting the boxes while the form is built raises this too; the value must not be
+            // copied into every zone then.
+            if (!IsHandleCreated) return;
             TextBox tb = sender as TextBox;
             int s;
             if (!int.TryParse(tb.Text.Trim(), out s)) return;
@@ -506,6 +509,7 @@ namespace DorriRia
 
         private void tb外分区_TextChanged(object sender, EventArgs e)
         {
+            if (!IsHandleCreated) return;
             TextBox tb = sender as TextBox;
             int s;
             if (!int.TryParse(tb.Text.Trim(), out s)) return;
@@ -555,6 +559,7 @@ namespace DorriRia
 
         private void tb内分区_TextChanged(object sender, EventArgs e)
         {
+            if (!IsHandleCreated) return;
             TextBox tb = sender as TextBox;
             int s;
             if (!int.TryParse(tb.Text.Trim(), out s)) return;

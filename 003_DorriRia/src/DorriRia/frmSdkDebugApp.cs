@@ -25,10 +25,14 @@ namespace DorriRia
         private frmSdkDebugApp()
         {
             InitializeComponent();
+            // 宿主负责载入激光补偿表，关闭时保存，并关闭 16 区灯光
+            LaserCmpData.Instance.Load();
         }
 
         private void frmSdkDebugApp_FormClosed(object sender, FormClosedEventArgs e)
         {
+            LaserCmpData.Instance.Save();
+            Light16Region.Instance.Close();
             _Instance = null;
         }
 
@@ -46,7 +50,11 @@ namespace DorriRia
             else if (sender == tsm动态测试) frmDynamiMotorTest.Instance.Show();
             else if (sender == tsmZ激光) frmZLaserCmdTest.Instance.Show();
             else if (sender == tsm电子尺读数补偿测试) frm电子尺读数补偿测试.Instance.ShowGUI(LanguageID);
-            else if (sender == tsm16区灯光) Light16Region.Instance.ShowGUI(LanguageID);
+            else if (sender == tsm16区灯光)
+            {
+                Light16Region.Instance.Open();
+                Light16Region.Instance.ShowGUI(LanguageID);
+            }
             else if (sender == tsm44路灯光) frm44LightGUI.Instance.Show();
             else if (sender == tsm激光补偿数据) LaserCmpData.Instance.ShowGUI();
             else if (sender == tsmASCII) frmASSCII.Instance.Show();

@@ -1,0 +1,220 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DalleVia_Interface.CLR;
+using DorriRia;
+using Xunit;
+
+namespace SuiteTests
+{
+    public class LightLockScreensTests
+    {
+        private static T F<T>(object frm, string name) { return Ui.GetField<T>(frm, name); }
+
+        private static void Click(object frm, string handler, object sender = null)
+        {
+            Ui.Call(frm, handler, sender ?? frm, EventArgs.Empty);
+        }
+
+        private static object[] Sent(ControlDevice device, string name)
+        {
+            var lamp = ((SimController)device.g_Motor).Lamp;
+            lock (lamp) return lamp.ContainsKey(name) ? lamp[name] : null;
+        }
+
+        [Fact]
+        public void D11_Region16KeepsSavedZonesAndSendsTypedValues()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                Light16Region light = Light16Region.Instance;
+                for (int i = 1; i <= 8; i++) { light.InVal[i] = 100 + i; light.OutVal[i] = 200 + i; }
+                light.SaveXML();
+                light.Open();
+                light.ShowGUI(0);
+                frm16Region frm = frm16Region.Instance;
+                Assert.Equal(103, light.InVal[3]);
+                Assert.Equal(207, light.OutVal[7]);
+
+                F<TextBox>(frm, "tb内分区A").Text = "300";
+                Assert.True(Ui.WaitFor(() => Sent(device, "Set_All_8Region") != null && ((int[])Sent(device, "Set_All_8Region")[1])[1] == 300, 5000));
+                Assert.Equal(104, ((int[])Sent(device, "Set_All_8Region")[1])[4]);
+                frm.Close();
+
+                light.InVal[1] = 0;
+                light.LoadXML();
+                Assert.Equal(300, light.InVal[1]);
+                Assert.True(File.Exists(Application.StartupPath + "/Machine/Light16Region.xml"));
+            });
+        }
+
+        [Fact]
+        public void D12_Light44SendsEachModeAndKeepsItsValues()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                frm44LightGUI frm = frm44LightGUI.Instance;
+                frm.Show();
+                Click(frm, "btnSelectMode_Click", F<Button>(frm, "btnOffMode"));
+                Assert.Equal(new bool[7], (bool[])Sent(device, "Set_All_LightEx")[0]);
+
+                Click(frm, "btnSelectMode_Click", F<Button>(frm, "btnLaser"));
+                Assert.Equal(new object[] { true, 0 }, Sent(device, "SetRoad44"));
+
+                // All mode: a click on the centre selects the down light, the slider sets it.
+                Click(frm, "btnSelectMode_Click", F<Button>(frm, "btnAllMode"));
+                var pic = F<PictureBox>(frm, "picLight");
+                Ui.Call(frm, "picLight_MouseDown", pic, new MouseEventArgs(MouseButtons.Left, 1, pic.Width / 2, pic.Height / 2, 0));
+                F<TrackBar>(frm, "trbValue").Value = 700;
+                Click(frm, "trbValue_Scroll");
+                Assert.True(Ui.WaitFor(() => Sent(device, "SetDown") != null && (int)Sent(device, "SetDown")[1] == 700, 5000));
+
+                frm44LightGUI.LightValueSerialize(false);
+                frm.Close();
+                string ini = Application.StartupPath + "\\machine\\Light45Value.INI";
+                Assert.Equal("700", IniFile.GetValue("LightValue", "TrbRealVale", null, ini));
+                Assert.Equal("1", IniFile.GetValue("LightValue", "LaserRoadFlag", null, ini));
+            });
+        }
+
+        [Fact]
+        public void D13_LaserTablesAreAddedEditedSavedReloadedAndBurnt()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                LaserCmpData data = LaserCmpData.Instance;
+                data.Load();
+                data.ShowGUI();
+                frmLaserCmpData frm = frmLaserCmpData.Instance;
+                using (Ui.OnForm("frmLaserDataCmpFileName", f =>
+                {
+                    F<TextBox>(f, "txtFileName").Text = "mirror";
+                    Click(f, "btn确定_Click");
+                }))
+                {
+                    Click(frm, "btn增加_Click");
+                }
+                for (int i = 0; i <= 10; i++)
+                {
+                    F<TextBox>(frm, "txtLaserRawVlue" + i).Text = (100 * i).ToString();
+                    F<TextBox>(frm, "txtZValue" + i).Text = (0.5 * i + 1).ToString();
+                }
+                Click(frm, "btn保存_Click");
+                Click(frm, "btn写入_Click");
+                var board = (SimController)device.g_Motor;
+                Assert.True(Ui.WaitFor(() => board.CmpTable.Count == 11 && board.CmpTable[10][0] == 1000, 20000));
+                Assert.Equal(5, board.CmpTable[10][1], 6);
+
+                data.Save();
+                data.lib.Clear();
+                data.Load();
+                Assert.Equal("mirror", data.CurrentLibItem.FileName);
+                Assert.Equal(1000, data.CurrentLibItem.CmpData[10].L);
+                Assert.Equal(6, data.CurrentLibItem.CmpData[10].Z, 6);
+
+                // A table whose L values do not rise is refused before anything is sent.
+                F<TextBox>(frm, "txtLaserRawVlue5").Text = "50";
+                using (Ui.Answer(DialogResult.OK)) Click(frm, "btn写入_Click");
+                Assert.Equal("当前材质表面补偿表数据错误!", Ui.Messages[0]);
+                frm.Close();
+                Directory.Delete(Application.StartupPath + "/Machine/LaserDataCmp", true);
+            });
+        }
+
+        [Fact]
+        public void D14_AsciiScreenConvertsNumbersAndBytes()
+        {
+            Ui.Run(() =>
+            {
+                frmASSCII frm = frmASSCII.Instance;
+                frm.Show();
+                F<TextBox>(frm, "txt十进制").Text = "300";
+                Click(frm, "btn数制转换_Click", F<Button>(frm, "btn十进制转十六进制"));
+                Assert.Equal("12C", F<TextBox>(frm, "txt十六进制").Text);
+                Click(frm, "btn数制转换_Click", F<Button>(frm, "btn十六进制转二进制"));
+                Assert.Equal("100101100", F<TextBox>(frm, "txt二进制").Text);
+                F<TextBox>(frm, "txt二进制").Text = "1011";
+                Click(frm, "btn数制转换_Click", F<Button>(frm, "btn二进制转十进制"));
+                Assert.Equal("11", F<TextBox>(frm, "txt十进制").Text);
+                // Bad hex leaves the fields as they were.
+                F<TextBox>(frm, "txt十六进制").Text = "XYZ";
+                Click(frm, "btn数制转换_Click", F<Button>(frm, "btn十六进制转十进制"));
+                Assert.Equal("11", F<TextBox>(frm, "txt十进制").Text);
+
+                F<TextBox>(frm, "txtVal").Text = "258";
+                Click(frm, "btn数值与字节转换_Click", F<Button>(frm, "btnInt32ToByte"));
+                Assert.Equal(new[] { "0x2", "0x1", "0x0", "0x0" }, new[] { F<TextBox>(frm, "txtB0").Text, F<TextBox>(frm, "txtB1").Text, F<TextBox>(frm, "txtB2").Text, F<TextBox>(frm, "txtB3").Text });
+                F<TextBox>(frm, "txtVal").Text = "";
+                Click(frm, "btn数值与字节转换_Click", F<Button>(frm, "btnBytesToInt32"));
+                Assert.Equal("258", F<TextBox>(frm, "txtVal").Text);
+                Assert.True(F<DataGridView>(frm, "dgvASCII").Rows.Count > 0);
+                frm.Close();
+            });
+        }
+
+        [Fact]
+        public void D15_ProbeUnlockShowsTheControllersCodeAndStopsAtTheLicenceGate()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                device.g_SfcCompensation.SetMachineNo(7654321, 1, 2);
+                frmProbeUnlock frm = frmProbeUnlock.Instance;
+                frm.Show();
+                frm.Language();
+                Assert.True(Ui.WaitFor(() => F<Button>(frm, "btn开锁").Enabled, 5000));
+                uint code = ((SimController)device.g_Motor).ProbeLockCode;
+                Assert.Equal((code >> 16).ToString("X4"), F<Control>(frm, "lab开锁密匙高4位").Text);
+                Assert.Equal((code & 0xFFFF).ToString("X4"), F<Control>(frm, "lab开锁密匙低4位").Text);
+                Assert.Equal("7654321", F<Control>(frm, "txt机床编号").Text);
+
+                // The key check needs the Lock helper, which the GUID gate withholds.
+                F<TextBox>(frm, "txt开锁密码Key高四位").Text = "1234";
+                F<TextBox>(frm, "txt开锁密码Key低四位").Text = "5678";
+                var e = Assert.Throws<System.Reflection.TargetInvocationException>(() => Click(frm, "btn开锁_Click"));
+                Assert.IsType<NullReferenceException>(e.InnerException);
+                Assert.Equal(code, ((SimController)device.g_Motor).ProbeLockCode);
+                frm.Close();
+            });
+        }
+
+        [Fact]
+        public void S5_ControllerLockRaisesItsEventsAndTheLockWindowStopsAtTheGate()
+        {
+            Ui.Run(() =>
+            {
+                ControlDevice device = SdkCoreTests.OpenDevice();
+                SimController board = (SimController)device.g_Motor;
+                int done = 0, warning = 0;
+                Action onDone = () => done++, onWarning = () => warning++;
+                device.LockDone += onDone;
+                device.LockWarningDone += onWarning;
+                try
+                {
+                    board.SetLockState(true, 0);
+                    device.Open();
+                    Assert.True(Ui.WaitFor(() => done == 1, 10000));
+                    board.SetLockState(true, 100);
+                    device.Open();
+                    Assert.True(Ui.WaitFor(() => warning == 1, 10000));
+                    Assert.Equal(1, done);
+                }
+                finally
+                {
+                    device.LockDone -= onDone;
+                    device.LockWarningDone -= onWarning;
+                    board.SetLockState(false, 0);
+                }
+
+                // The lock window needs the Lock helper, which the GUID gate withholds.
+                frmLockWarning frm = frmLockWarning.Instance;
+                var e = Assert.Throws<System.Reflection.TargetInvocationException>(() => Click(frm, "frmLockWarning_Load"));
+                Assert.IsType<NullReferenceException>(e.InnerException);
+                frm.Dispose();
+            });
+        }
+    }
+}
