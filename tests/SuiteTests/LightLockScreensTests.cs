@@ -161,6 +161,8 @@ namespace SuiteTests
             Ui.Run(() =>
             {
                 ControlDevice device = SdkCoreTests.OpenDevice();
+                // The process starts with no Lock helper; a tool's passing call in this test run may have made one.
+                typeof(Lock).GetField("_Instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
                 device.g_SfcCompensation.SetMachineNo(7654321, 1, 2);
                 frmProbeUnlock frm = frmProbeUnlock.Instance;
                 frm.Show();
@@ -210,6 +212,8 @@ namespace SuiteTests
                 }
 
                 // The lock window needs the Lock helper, which the GUID gate withholds.
+                // The process starts with no Lock helper; a tool's passing call in this test run may have made one.
+                typeof(Lock).GetField("_Instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
                 frmLockWarning frm = frmLockWarning.Instance;
                 var e = Assert.Throws<System.Reflection.TargetInvocationException>(() => Click(frm, "frmLockWarning_Load"));
                 Assert.IsType<NullReferenceException>(e.InnerException);

@@ -173,13 +173,58 @@ namespace SuiteTests
         }
 
         [Fact]
+        public void P2_EcfByIdFromTheDatabaseStandIn()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string db = Path.Combine(Path.GetTempPath(), "ecf-" + Guid.NewGuid().ToString("N") + ".db");
+            var server = Process.Start(new ProcessStartInfo("mono", "SqlServerStandIn.exe 14330 " + db + " Database/comptable.sql") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                server.StandardOutput.ReadLine();
+                using (var conn = new System.Data.SqlClient.SqlConnection("User ID=ecf;pwd=ecf;server=127.0.0.1,14330;database=ZalnotixLinComp"))
+                {
+                    conn.Open();
+                    var insert = new System.Data.SqlClient.SqlCommand("insert into comptable(filename, compdata, inxdata) values(@filename, @compdata, @inxdata)", conn);
+                    insert.Parameters.AddWithValue("@filename", "12345678");
+                    insert.Parameters.AddWithValue("@compdata", "N,12345678_nL,100_nS,4_nP,25_nM,1_nD,0,0_nD,1,0.001_nD,2,0_nD,3,0_nD,4,0");
+                    insert.Parameters.AddWithValue("@inxdata", "I,0,10_nI,1,60_nJ,0,10_nJ,1,60");
+                    Assert.Equal(1, insert.ExecuteNonQuery());
+                }
+                EsDB esdb = EsDB.Instance;
+                string[] lines = null;
+                Ui.Run(() =>
+                {
+                    // A failed open of the same connection string (P10) is otherwise remembered by the pool.
+                    System.Data.SqlClient.SqlConnection.ClearAllPools();
+                    esdb.InitDB();
+                    esdb.CheckIDbIsOk();
+                    Assert.True(esdb.IsDbOk);
+                    lines = esdb.getEcf("12345678", true);
+                });
+                var burner = new EcfBurner();
+                Assert.True(burner.LoadCodeFile(lines));
+                Assert.Equal(100, burner.Length);
+                Assert.Null(esdb.getEcf("87654321", true));
+            }
+            finally
+            {
+                server.Kill();
+                File.Delete(db);
+            }
+        }
+
+        [Fact]
         public void P10_DatabaseUnreachableGivesIsDbOkFalseAndNoEcf()
         {
-            EsDB db = EsDB.Instance;
-            db.InitDB();
-            db.CheckIDbIsOk();
-            Assert.False(db.IsDbOk);
-            Assert.Null(db.getEcf("12345678", true));
+            Ui.Run(() =>
+            {
+                EsDB db = EsDB.Instance;
+                System.Data.SqlClient.SqlConnection.ClearAllPools();
+                db.InitDB();
+                db.CheckIDbIsOk();
+                Assert.False(db.IsDbOk);
+                Assert.Null(db.getEcf("12345678", true));
+            });
         }
     }
 }

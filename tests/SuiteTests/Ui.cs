@@ -24,7 +24,8 @@ namespace SuiteTests
                 // host is the host's folder: the shipped Machine files are laid there fresh.
                 string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Machine");
                 string to = Path.Combine(Application.StartupPath, "Machine");
-                if (Directory.Exists(Path.Combine(Application.StartupPath, "machine"))) Directory.Delete(Path.Combine(Application.StartupPath, "machine"), true);
+                // machine is a link to Machine there too, as in the programs' output.
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/bin/sh", "-c \"rm -rf machine && ln -s Machine machine\"") { WorkingDirectory = Application.StartupPath, UseShellExecute = false }).WaitForExit();
                 Directory.CreateDirectory(to);
                 foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
                 var ready = new ManualResetEvent(false);

@@ -59,7 +59,6 @@ namespace DalleVia_Interface.CLR
         /// </summary>
         public static string GetValue(string section, string key, string def, string fileName)
         {
-            fileName = OnDisk(fileName);
             if (!File.Exists(fileName)) return def;
             string cur = null;
             foreach (string raw in File.ReadAllLines(fileName, Encoding.UTF8))
@@ -79,7 +78,6 @@ namespace DalleVia_Interface.CLR
         /// </summary>
         public static void SetValue(string section, string key, string value, string fileName)
         {
-            fileName = OnDisk(fileName);
             List<string> lines = File.Exists(fileName) ? new List<string>(File.ReadAllLines(fileName, Encoding.UTF8)) : new List<string>();
             string cur = null;
             int end = -1;
@@ -111,28 +109,6 @@ namespace DalleVia_Interface.CLR
             string dir = Path.GetDirectoryName(fileName);
             if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
             File.WriteAllLines(fileName, lines.ToArray(), new UTF8Encoding(false));
-        }
-
-        /// <summary>
-        /// INI 路径与 Windows 一样不分大小写：已存在的各级目录和文件按磁盘上的写法取用
-        /// </summary>
-        private static string OnDisk(string fileName)
-        {
-            string[] parts = fileName.Split('/', '\\');
-            string path = parts[0] == "" ? "/" : parts[0];
-            for (int i = 1; i < parts.Length; i++)
-            {
-                string next = Path.Combine(path, parts[i]);
-                if (!File.Exists(next) && !Directory.Exists(next) && Directory.Exists(path))
-                {
-                    foreach (string entry in Directory.GetFileSystemEntries(path))
-                    {
-                        if (string.Equals(Path.GetFileName(entry), parts[i], StringComparison.OrdinalIgnoreCase)) next = entry;
-                    }
-                }
-                path = next;
-            }
-            return path;
         }
     }
 }
