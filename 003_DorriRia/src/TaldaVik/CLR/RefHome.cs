@@ -1260,7 +1260,7 @@ namespace DalleVia_Interface.CLR
                         }
                         S.Sleep(300);
                     }
-                    bool i_found = MM.Abs(g_Device.real_data[3]) > 1;
+                    bool i_found = find_i = MM.Abs(g_Device.real_data[3]) > 1;
                     if (i_found && !home_stop)
                     {
                         g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
