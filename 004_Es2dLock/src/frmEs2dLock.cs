@@ -540,7 +540,7 @@ namespace Es2dLock
         /// </summary>
         void LoadInfo()
         {
-            // Mono 的 TextBoxBase.Lines 不接受 null，改为清空文字
+            // Clears the editor; Mono's TextBoxBase.Lines does not accept null.
             rtxInfo.Text = "";
             string InfoFile = (Environment.GetEnvironmentVariable("WinDir") +
                               "\\security\\EsLockInfo.txt");
@@ -568,7 +568,7 @@ namespace Es2dLock
                     where !string.IsNullOrWhiteSpace(e.t) && (e.t.Length >= 2)
                     select e.s;
 
-            // When every line is filtered out, the editor is left with the null Lines set above.
+            // When every line is filtered out, the editor is left empty by the clearing above.
             if (q.Count() <= 0)
             {
                 return ;

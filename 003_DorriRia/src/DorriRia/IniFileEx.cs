@@ -11,7 +11,8 @@ namespace DorriRia
         public string Section;
         private const int VALUE_MAX_LEN = 1024 * 10;
 
-        // Mono 下没有 kernel32 的 INI 函数，改用托管的 IniFile 读写同一文件
+        // kernel32's INI functions do not exist under Mono: the managed IniFile reads and writes the
+        // same file.
         private static long WritePrivateProfileString(string Section, string KeyName, string KeyValue, string FileName)
         {
             DalleVia_Interface.CLR.IniFile.SetValue(Section, KeyName, KeyValue, FileName);
