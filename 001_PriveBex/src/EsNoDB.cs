@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PriveBex
 {
     /// <summary>
-    /// 烧录记录：机床编号与 X/Y/Z 电子尺编号，每次烧录追加一行到 Machine\EsNo.txt
+    /// Burn record: the machine number and the X/Y/Z scale numbers; each burn appends one line to Machine\EsNo.txt.
     /// </summary>
     public class EsNoDB
     {

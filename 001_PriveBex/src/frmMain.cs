@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace PriveBex
 {
     /// <summary>
-    /// 主窗口：按轴载入并烧录 ECF（电子尺补偿库），载入、下载、保存、烧录、读取与校正立体面补偿（SFC）
+    /// Main window: per axis, loads and burns the ECF (linear-scale compensation library); loads, downloads, saves, burns, reads back and checks the multi-layer surface compensation (SFC).
     /// </summary>
     public partial class frmMain : Form
     {

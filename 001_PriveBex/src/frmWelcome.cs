@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace PriveBex
 {
     /// <summary>
-    /// 启动画面：找到设备（FindDone）后关闭
+    /// Splash screen: closes once the controller is found (FindDone).
     /// </summary>
     public partial class frmWelcome : Form
     {

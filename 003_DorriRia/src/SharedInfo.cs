@@ -1,5 +1,5 @@
 /// <summary>
-/// 工具程序共用的版本信息与语言编号
+/// Version text and language number shared by the tool programs.
 /// </summary>
 public static class SharedInfo
 {

@@ -12,7 +12,7 @@ namespace Es2dLock
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // 打开控制器，等找到设备后再显示授权窗口
+            // Opens the controller and shows the authorization window once it is found.
             ControlDevice g_Device = ControlDevice.Instance;
             bool IsFindDone = false;
             g_Device.FindDone += () => IsFindDone = true;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace JalroNex
 {
     /// <summary>
-    /// 相机参数：按字段名与相机同名参数对应，保存于 Machine\HikCamera.ini
+    /// Camera settings: each field matches the camera parameter of the same name; kept in Machine\HikCamera.ini.
     /// </summary>
     public partial class MvGige
     {
@@ -21,7 +21,7 @@ namespace JalroNex
 
         private MvGige()
         {
-            // 有保存的参数时写入相机，否则取相机当前值
+            // Saved settings are written to the camera; without them the camera's current values are taken.
             if (Load(Application.StartupPath + "\\Machine\\HikCamera.ini"))
             {
                 foreach (string name in SettingNames) SetCamera(name, this[name]);
@@ -33,7 +33,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 参数值（bool 为 0/1）
+        /// Parameter value (a bool as 0/1).
         /// </summary>
         internal double this[string name]
         {
@@ -55,7 +55,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 设置参数并写入相机
+        /// Sets a parameter and writes it to the camera.
         /// </summary>
         internal void SetCamera(string name, double value)
         {
@@ -64,7 +64,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 从相机读取全部参数
+        /// Reads every parameter from the camera.
         /// </summary>
         internal void ReadCamera()
         {

@@ -7,7 +7,7 @@ namespace JalroNex
     public partial class frmMvGige : Form
     {        
         /// <summary>
-        /// 一项参数：滑块、文本框、滑块值与参数值的倍率、参数名、显示格式
+        /// One parameter: slider, text box, ratio of slider value to parameter value, parameter name, display format.
         /// </summary>
         private class Setting
         {
@@ -40,7 +40,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 下拉框、复选框对应的参数名
+        /// Parameter names of the combo boxes and check boxes.
         /// </summary>
         private string NameOf(object control)
         {
@@ -58,7 +58,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 按参数值刷新全部控件
+        /// Refreshes every control from the parameter values.
         /// </summary>
         private void ShowValues()
         {
@@ -82,7 +82,7 @@ namespace JalroNex
 
         public void Language(int LanguageID)
         {
-            // 0 英文，其余为中文（设计器文字）
+            // 0 English, any other Chinese (the designer's texts).
             bool en = LanguageID == 0;
             lab曝光.Text = en ? "Exposure(us)" : "曝光(us)";
             lab增益.Text = en ? "Gain(dB)" : "增益(dB)";
@@ -113,7 +113,7 @@ namespace JalroNex
 
         private void frmMvGige_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // 关闭后下次 Instance 新建窗口
+            // After closing, the next Instance builds a new window.
             _Instance = null;
         }
 
@@ -134,7 +134,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 回车确认输入值，超出滑块范围时取边界值
+        /// Enter confirms the typed value; beyond the slider's range the nearest end is taken.
         /// </summary>
         private void txtVal_KeyUp(object sender, KeyEventArgs e)
         {
@@ -160,7 +160,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 反色、翻转：切换后 3 秒内不能再点
+        /// Invert and flip: after a switch they cannot be clicked again for 3 s.
         /// </summary>
         private void btn_Click(object sender, EventArgs e)
         {
@@ -184,7 +184,7 @@ namespace JalroNex
         }
 
         /// <summary>
-        /// 点击信号标签：重新读取相机参数
+        /// A click on the signal label reads the camera parameters again.
         /// </summary>
         private void lab是否有信号_MouseClick(object sender, MouseEventArgs e)
         {

@@ -5,7 +5,7 @@ using JalroNex;
 namespace JalroNexHost
 {
     /// <summary>
-    /// 示例宿主：显示相机属性窗口（参数为语言编号，默认 0），窗口关闭后释放相机并保存参数。
+    /// Example host: shows the camera property window (argument: language number, default 0); once it closes, releases the camera and saves the settings.
     /// </summary>
     internal static class Program
     {

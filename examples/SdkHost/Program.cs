@@ -6,8 +6,8 @@ using DalleVia_Interface.CLR;
 namespace SdkHost
 {
     /// <summary>
-    /// 示例宿主：打开控制器后按参数执行 home（回原点）、pulse（脉冲计算）、stop（全部停止），
-    /// 无参数时显示 SDK 调试主窗口。
+    /// Example host: opens the controller, then runs home (homing), pulse (pulse factors) or stop (stop all) by its argument;
+    /// with no argument it shows the SDK debug main window.
     /// </summary>
     internal static class Program
     {

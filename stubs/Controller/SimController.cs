@@ -121,7 +121,7 @@ namespace DalleVia_Interface.CLR
                         double hi = LimitPos[a * 2] + Zero[a], lo = LimitPos[a * 2 + 1] + Zero[a];
                         if (hi > lo && (Pos[a] > hi && old[a] <= hi || Pos[a] < lo && old[a] >= lo)) { Pos[a] = Math.Max(lo, Math.Min(hi, Pos[a])); StopAxis(a); }
                     }
-                    if (Pos[a] <= Min[a] || Pos[a] >= Max[a]) { Pos[a] = Math.Max(Min[a], Math.Min(Max[a], Pos[a])); StopAxis(a); }
+                    if ((Pos[a] <= Min[a] || Pos[a] >= Max[a]) && Pos[a] != old[a]) { Pos[a] = Math.Max(Min[a], Math.Min(Max[a], Pos[a])); StopAxis(a); }
                     if (RefArmed[a] && (old[a] - Mark[a]) * (Pos[a] - Mark[a]) <= 0 && old[a] != Pos[a])
                     {
                         RefArmed[a] = false;

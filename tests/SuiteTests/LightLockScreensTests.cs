@@ -50,13 +50,14 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void D12_Light44SendsEachModeAndKeepsItsValues()
+        public void D12_Light44SendsEachModeAndTheDebugWindowKeepsItsValues()
         {
             Ui.Run(() =>
             {
                 ControlDevice device = SdkCoreTests.OpenDevice();
+                Form main = SdkGUI.Instance.ShowMainGUI(true);
+                F<ToolStripMenuItem>(main, "tsm44路灯光").PerformClick();
                 frm44LightGUI frm = frm44LightGUI.Instance;
-                frm.Show();
                 Click(frm, "btnSelectMode_Click", F<Button>(frm, "btnOffMode"));
                 Assert.Equal(new bool[7], (bool[])Sent(device, "Set_All_LightEx")[0]);
 
@@ -71,11 +72,18 @@ namespace SuiteTests
                 Click(frm, "trbValue_Scroll");
                 Assert.True(Ui.WaitFor(() => Sent(device, "SetDown") != null && (int)Sent(device, "SetDown")[1] == 700, 5000));
 
-                frm44LightGUI.LightValueSerialize(false);
+                // Closing the debug window saves the values; a new one loads them (here as an earlier run left them).
                 frm.Close();
+                main.Close();
                 string ini = Application.StartupPath + "\\machine\\Light45Value.INI";
                 Assert.Equal("700", IniFile.GetValue("LightValue", "TrbRealVale", null, ini));
                 Assert.Equal("1", IniFile.GetValue("LightValue", "LaserRoadFlag", null, ini));
+                IniFile.SetValue("LightValue", "TrbRealVale", "600", ini);
+                main = SdkGUI.Instance.ShowMainGUI(true);
+                F<ToolStripMenuItem>(main, "tsm44路灯光").PerformClick();
+                Assert.Equal(600, F<TrackBar>(frm44LightGUI.Instance, "trbValue").Value);
+                frm44LightGUI.Instance.Close();
+                main.Close();
             });
         }
 
@@ -168,6 +176,7 @@ namespace SuiteTests
                 frm.Show();
                 frm.Language();
                 Assert.True(Ui.WaitFor(() => F<Button>(frm, "btn开锁").Enabled, 5000));
+                Assert.True(F<Button>(frm, "btn开锁").Bottom <= frm.ClientSize.Height);
                 uint code = ((SimController)device.g_Motor).ProbeLockCode;
                 Assert.Equal((code >> 16).ToString("X4"), F<Control>(frm, "lab开锁密匙高4位").Text);
                 Assert.Equal((code & 0xFFFF).ToString("X4"), F<Control>(frm, "lab开锁密匙低4位").Text);
@@ -184,40 +193,42 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void S5_ControllerLockRaisesItsEventsAndTheLockWindowStopsAtTheGate()
+        public void S5_ControllerLockOpensTheLockWindowWhichStopsAtTheGate()
         {
             Ui.Run(() =>
             {
                 ControlDevice device = SdkCoreTests.OpenDevice();
                 SimController board = (SimController)device.g_Motor;
-                int done = 0, warning = 0;
-                Action onDone = () => done++, onWarning = () => warning++;
-                device.LockDone += onDone;
-                device.LockWarningDone += onWarning;
+                // The process starts with no Lock helper; a tool's passing call in this test run may have made one.
+                typeof(Lock).GetField("_Instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+                SdkGUI.Instance.Lock(true);
+                var errors = new System.Collections.Generic.List<Exception>();
+                System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
+                Application.ThreadException += onError;
                 try
                 {
-                    board.SetLockState(true, 0);
-                    device.Open();
-                    Assert.True(Ui.WaitFor(() => done == 1, 10000));
-                    board.SetLockState(true, 100);
-                    device.Open();
-                    Assert.True(Ui.WaitFor(() => warning == 1, 10000));
-                    Assert.Equal(1, done);
+                    // Locked (no time left), then warned (time left): the window opens at each case's height.
+                    foreach (int[] c in new[] { new[] { 0, 658 }, new[] { 100, 735 } })
+                    {
+                        int height = 0;
+                        using (Ui.OnForm("frmLockWarning", f => { height = f.ClientSize.Height; f.Close(); }))
+                        {
+                            board.SetLockState(true, (uint)c[0]);
+                            device.Open();
+                            Assert.True(Ui.WaitFor(() => height != 0, 10000));
+                        }
+                        Assert.Equal(c[1], height);
+                    }
+                    // Each time Load stopped where it needs the Lock helper, which the GUID gate withholds.
+                    Assert.Equal(2, errors.Count);
+                    Assert.All(errors, x => Assert.Contains("frmLockWarning_Load", x.StackTrace));
+                    Assert.All(errors, x => Assert.IsType<NullReferenceException>(x));
                 }
                 finally
                 {
-                    device.LockDone -= onDone;
-                    device.LockWarningDone -= onWarning;
+                    Application.ThreadException -= onError;
                     board.SetLockState(false, 0);
                 }
-
-                // The lock window needs the Lock helper, which the GUID gate withholds.
-                // The process starts with no Lock helper; a tool's passing call in this test run may have made one.
-                typeof(Lock).GetField("_Instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-                frmLockWarning frm = frmLockWarning.Instance;
-                var e = Assert.Throws<System.Reflection.TargetInvocationException>(() => Click(frm, "frmLockWarning_Load"));
-                Assert.IsType<NullReferenceException>(e.InnerException);
-                frm.Dispose();
             });
         }
     }

@@ -36,6 +36,8 @@ namespace SuiteTests
                 ControlDevice device = SdkCoreTests.OpenDevice();
                 var frm = frmMachineControl.Instance;
                 frm.Show();
+                foreach (Control c in frm.Controls)
+                    Assert.True(c.Right <= frm.ClientSize.Width && c.Bottom <= frm.ClientSize.Height, c.Name + " lies outside the window");
                 F<CheckBox>(frm, "chb_X").Checked = true;
                 F<CheckBox>(frm, "chb_Y").Checked = true;
                 F<CheckBox>(frm, "chb_Z").Checked = true;
@@ -229,6 +231,20 @@ namespace SuiteTests
                 Assert.Equal(1, device.g_Motor.Motor_Axis_Check_Done(2));
                 Assert.True(device.real_data[2] < 100);
 
+                // X resting on its travel end does not hold up a G01 that leaves X where it is.
+                F<TextBox>(frm, "txt_move_axis").Text = "0";
+                F<TextBox>(frm, "txt_move_speed").Text = "20000";
+                Click(frm, "btnImdMove_Click");
+                Assert.True(Idle(device));
+                double y = device.real_data[1] + 15, z = device.real_data[2] + 10;
+                F<TextBox>(frm, "txt_x_g01").Text = device.real_data[0].ToString("R");
+                F<TextBox>(frm, "txt_y_g01").Text = y.ToString("R");
+                F<TextBox>(frm, "txt_z_g01").Text = z.ToString("R");
+                Click(frm, "btn_xyz_imd_close_go_Click");
+                Assert.True(Idle(device));
+                Assert.Equal(y, device.real_data[1], 3);
+                Assert.Equal(z, device.real_data[2], 3);
+
                 // G02 by R from (100,100) to (106,100): the form shows R, centre and angle.
                 GoTo(device, 100, 100, 100);
                 F<TextBox>(frm, "txt_x_g01").Text = "100";
@@ -279,9 +295,12 @@ namespace SuiteTests
                 device.g_Motor.Motor_All_Stop();
                 Assert.True(device.real_data[0] < 0);
 
-                F<CheckBox>(frm, "chbProbeRebound").Checked = false;
-                Click(frm, "chbProbeRebound_Click");
-                Assert.False(((SimController)device.g_Motor).IsProbeRebound);
+                // A click on the box (shown ticked) clears it and tells the controller; a second one sets it again.
+                var chb = F<CheckBox>(frm, "chbProbeRebound");
+                Ui.Call(chb, "OnClick", EventArgs.Empty);
+                Assert.False(chb.Checked);
+                Ui.Call(chb, "OnClick", EventArgs.Empty);
+                Assert.True(((SimController)device.g_Motor).IsProbeRebound);
                 frm.Close();
             });
         }

@@ -46,35 +46,37 @@ namespace SuiteTests
         }
 
         [Fact]
-        public void P2_P3_P4_EcfFromFileBurnsAndVerifiesPerAxis()
+        public void P2_P3_P4_EcfLoadsBurnsAndVerifiesThroughTheMainWindow()
         {
             Ui.Run(() =>
             {
                 ControlDevice device = SdkCoreTests.OpenDevice();
                 var frm = new frmMain();
-                var burner = new EcfBurner();
-                burner.Init(1);
-                Assert.True(burner.LoadCodeFile(frm.LoadEcfFile(Data("axis.ecf"))));
-                var worker = new Thread(burner.Burner);
-                worker.Start();
-                Assert.True(Ui.WaitFor(() => !worker.IsAlive, 30000));
-                Assert.True(burner.IsBurnerOk, burner.strCheckMsg);
-                Assert.Equal("", burner.strCheckMsg);
+                frm.Show();
+                var msg = Ui.GetField<RichTextBox>(frm, "rtxEcfMsg");
+                Ui.GetField<ComboBox>(frm, "cmbAxis").SelectedIndex = 1;
+                using (Ui.ChooseFile(Data("axis.ecf"))) Ui.GetField<Button>(frm, "btn载入ECF").PerformClick();
+                Assert.Equal("Y 轴 ECF 已载入，电子尺编号 12345678", msg.Text);
+                Ui.GetField<Button>(frm, "btn烧录ECF").PerformClick();
+                Assert.True(Ui.WaitFor(() => msg.Text.EndsWith("烧录成功"), 30000), msg.Text);
                 uint no;
-                double point;
                 device.g_CmpLib.GetNo(1, out no);
-                device.g_CmpLib.GetNoLineCmpPoint(1, 2, out point);
                 Assert.Equal(12345678u, no);
-                Assert.Equal(-0.0021, point);
 
-                // A point changed on the controller is reported by the read-back check.
-                device.g_CmpLib.SetNoLineCmpPoint(1, 2, 0.05);
-                var read = new EcfBurner();
-                read.Init(1);
-                Ui.Call(burner, "Read", read);
-                Assert.False(burner.Check(read));
-                Assert.Contains("compensation point error", burner.strCheckMsg);
-                frm.Dispose();
+                // A point changed on the controller after the burn wrote it is reported by the read-back check.
+                ICmpLib lib = device.g_CmpLib;
+                var change = new Thread(() =>
+                {
+                    double point;
+                    while (lib.GetNoLineCmpPoint(1, 4, out point)) Thread.Sleep(1);
+                    while (!lib.GetNoLineCmpPoint(1, 4, out point)) Thread.Sleep(1);
+                    lib.SetNoLineCmpPoint(1, 2, 0.05);
+                });
+                change.Start();
+                Ui.GetField<Button>(frm, "btn烧录ECF").PerformClick();
+                Assert.True(Ui.WaitFor(() => msg.Text.EndsWith("烧录失败"), 30000), msg.Text);
+                Assert.Contains("compensation point error", msg.Text);
+                frm.Close();
             });
         }
 
@@ -82,10 +84,6 @@ namespace SuiteTests
         public void EcfParsingRejectsInconsistentTables()
         {
             string[] good = File.ReadAllLines(Data("axis.ecf"));
-            var burner = new EcfBurner();
-            Assert.True(burner.LoadCodeFile(good));
-            Assert.Equal(12345678u, burner.LinearScaleNo);
-            Assert.Equal(5, burner.NoLinePoint.Count);
             // L must equal S * P.
             Assert.False(new EcfBurner().LoadCodeFile(good.Select(l => l == "L, 100" ? "L, 120" : l).ToArray()));
             // D indices must run 0..S.

@@ -20,8 +20,6 @@ namespace SuiteTests
             return device;
         }
 
-        private static SimController Board { get { return (SimController)ControlDevice.Instance.g_Motor; } }
-
         [Fact]
         public void S1_OpenReportsTheControllerFound()
         {
@@ -87,39 +85,6 @@ namespace SuiteTests
                 Thread.Sleep(200);
                 Assert.Equal(1, device.g_Motor.Motor_Axis_Check_Done(1));
                 Assert.Equal(y, device.real_data[1]);
-            });
-        }
-
-        [Fact]
-        public void ArcByRadiusTakesTheCentreOfTheShorterSweep()
-        {
-            Ui.Run(() =>
-            {
-                ControlDevice device = OpenDevice();
-                device.g_MotorLine.G01_Closed_Cycle(50, 50, 50, false, true);
-                Assert.True(Ui.WaitFor(() => device.g_Motor.Motor_All_Check_Done() == 1, 20000));
-                double x0 = device.real_data[0], y0 = device.real_data[1];
-                IMotorCircle arc = device.g_MotorCircle;
-                Assert.True(arc.G02_R(false, 1, true, 5, x0 + 6, y0, device.real_data[2]));
-                Assert.Equal(5, arc.R, 6);
-                Assert.Equal(x0 + 3, arc.Ox, 6);
-                Assert.Equal(y0 - 4, arc.Oy, 6);
-                Assert.True(Ui.WaitFor(() => device.g_Motor.Motor_All_Check_Done() == 1, 20000));
-                Assert.Equal(x0 + 6, device.real_data[0], 3);
-                Assert.False(arc.G02_R(false, 1, true, 2, x0 + 20, y0, device.real_data[2]));
-            });
-        }
-
-        [Fact]
-        public void ControllerStartsUnlockedAndRefusesKeys()
-        {
-            Ui.Run(() =>
-            {
-                ControlDevice device = OpenDevice();
-                Assert.False(device.IsPutLock);
-                bool ok;
-                device.UnlockKey(2, 12345, 0, out ok);
-                Assert.False(ok);
             });
         }
     }

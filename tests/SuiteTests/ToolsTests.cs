@@ -71,6 +71,24 @@ namespace SuiteTests
                 Ui.Call(frm, "btn生成_Click", frm, EventArgs.Empty);
                 Assert.Equal(key, Ui.GetField<TextBox>(frm, "txt开锁密码Key高四位").Text + Ui.GetField<TextBox>(frm, "txt开锁密码Key低四位").Text);
                 Assert.NotEqual(time7, Ui.GetField<TextBox>(frm, "txt开锁密码time高四位").Text + Ui.GetField<TextBox>(frm, "txt开锁密码time低四位").Text);
+                // Save as JPG keeps the strip at y 260-310 of the window: each password box shows in it with its blue text.
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "delay-" + Guid.NewGuid().ToString("N") + ".jpg");
+                using (Ui.ChooseFile(file)) Ui.Call(frm, "btn保存为JPG_Click", frm, EventArgs.Empty);
+                using (var picture = new System.Drawing.Bitmap(file))
+                    foreach (string name in new[] { "txt开锁密码Key高四位", "txt开锁密码Key低四位", "txt开锁密码time高四位", "txt开锁密码time低四位" })
+                    {
+                        var box = Ui.GetField<TextBox>(frm, name);
+                        var r = frm.RectangleToClient(box.RectangleToScreen(box.ClientRectangle));
+                        bool blue = false;
+                        for (int x = Math.Max(r.Left, 0); x < Math.Min(r.Right, picture.Width); x++)
+                            for (int y = Math.Max(r.Top - 260, 0); y < Math.Min(r.Bottom - 260, picture.Height); y++)
+                            {
+                                var c = picture.GetPixel(x, y);
+                                blue |= c.B > 180 && c.R < 80 && c.G < 80;
+                            }
+                        Assert.True(blue, name);
+                    }
+                System.IO.File.Delete(file);
 
                 Ui.GetField<TextBox>(frm, "txt开锁密匙低四位").Text = "34G";
                 using (Ui.Answer(DialogResult.OK)) Ui.Call(frm, "btn生成_Click", frm, EventArgs.Empty);

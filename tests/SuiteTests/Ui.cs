@@ -98,6 +98,19 @@ namespace SuiteTests
             return timer;
         }
 
+        /// <summary>
+        /// Until disposed, answers each file dialog that opens with the given path.
+        /// </summary>
+        public static IDisposable ChooseFile(string path)
+        {
+            return OnForm("DialogForm", f =>
+            {
+                var dialog = GetField<FileDialog>(f, "owner");
+                GetField<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                GetField<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
+
         public static T GetField<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

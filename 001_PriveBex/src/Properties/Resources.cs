@@ -3,7 +3,7 @@ using System.Drawing;
 namespace PriveBex.Properties
 {
     /// <summary>
-    /// 程序图片。原图不在仓库中，这里是同名的空白占位图。
+    /// The program's pictures. The originals are not in the repository; these are blank placeholders of the same names.
     /// </summary>
     internal static class Resources
     {

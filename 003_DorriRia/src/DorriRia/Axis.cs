@@ -1,7 +1,7 @@
 namespace DorriRia
 {
     /// <summary>
-    /// 轴号
+    /// Axis number.
     /// </summary>
     public enum Axis
     {
@@ -12,7 +12,7 @@ namespace DorriRia
     }
 
     /// <summary>
-    /// 运动方向
+    /// Direction of motion.
     /// </summary>
     public enum Direc
     {

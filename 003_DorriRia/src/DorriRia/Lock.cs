@@ -68,7 +68,10 @@ namespace DorriRia
             Bitmap bmp = new Bitmap(xDstWidth, yDstHeight);
             Graphics gd = Graphics.FromImage(bmp);
 
-            // Mono 没有 gdi32 的 StretchBlt：用托管的 CopyFromScreen 复制控件上同一块区域
+            // Mono has no gdi32 StretchBlt: managed CopyFromScreen copies the same area of the control,
+            // once the control has painted itself again where the dialog lay.
+            control.Refresh();
+            Application.DoEvents();
             gd.CopyFromScreen(control.PointToScreen(new Point(xSrcPos, ySrcPos)), new Point(xDstPos, yDstPos), new Size(xSrcWidth, ySrcHeight));
             gd.Dispose();
 

@@ -1,7 +1,7 @@
 namespace DorriRia
 {
     /// <summary>
-    /// 记录的一个位置：IsXYZ 时为机床 XYZ，否则为镜头位置 I
+    /// One recorded position: the machine XYZ when IsXYZ, else the lens position I.
     /// </summary>
     public class MyPoint
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace DorriRia
 {
     /// <summary>
-    /// 开环丢数测试记录：每条记录一行
+    /// Records of the open-loop lost-count test, one line each.
     /// </summary>
     public partial class frmOpenLoopRecord : Form
     {

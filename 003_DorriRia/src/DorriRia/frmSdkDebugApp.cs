@@ -5,7 +5,7 @@ using DalleVia_Interface.CLR;
 namespace DorriRia
 {
     /// <summary>
-    /// SDK 调试主窗口：菜单打开各调试窗口
+    /// SDK debug main window: its menu opens each debug screen.
     /// </summary>
     public partial class frmSdkDebugApp : Form
     {
@@ -25,13 +25,16 @@ namespace DorriRia
         private frmSdkDebugApp()
         {
             InitializeComponent();
-            // 宿主负责载入激光补偿表，关闭时保存，并关闭 16 区灯光
+            // The host loads the laser tables and the 44-road light values; on close it saves
+            // them and closes the 16-region light.
             LaserCmpData.Instance.Load();
+            frm44LightGUI.LightValueSerialize(true);
         }
 
         private void frmSdkDebugApp_FormClosed(object sender, FormClosedEventArgs e)
         {
             LaserCmpData.Instance.Save();
+            frm44LightGUI.LightValueSerialize(false);
             Light16Region.Instance.Close();
             _Instance = null;
         }

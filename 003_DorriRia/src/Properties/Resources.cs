@@ -3,7 +3,7 @@ using System.Drawing;
 namespace DorriRia.Properties
 {
     /// <summary>
-    /// 界面图片。原图不在仓库中，这里是同名的空白占位图。
+    /// The screens' pictures. The originals are not in the repository; these are blank placeholders of the same names.
     /// </summary>
     internal static class Resources
     {

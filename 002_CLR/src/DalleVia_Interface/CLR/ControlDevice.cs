@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace DalleVia_Interface.CLR
 {
     /// <summary>
-    /// 控制器（单例）。各 g_* 接口在创建时取得，之后不再改变；
-    /// FindDone、LockDone、LockWarningDone 在创建本对象的 UI 线程上触发。
+    /// The controller (single instance). Each g_* interface is taken when it is created and does not change;
+    /// FindDone, LockDone and LockWarningDone are raised on the UI thread that created it.
     /// </summary>
     public class ControlDevice
     {
@@ -35,7 +35,7 @@ namespace DalleVia_Interface.CLR
         public readonly ILaserCompensation g_LaserCompensation;
 
         /// <summary>
-        /// 实时数据：[0..2] 补偿后 XYZ，[3] 镜头计数，[6..8] 原始 XYZ；设备原地更新同一数组
+        /// Live data: [0..2] compensated XYZ, [3] lens count, [6..8] raw XYZ; the device updates this one array in place.
         /// </summary>
         public readonly double[] real_data = new double[10];
 
@@ -47,7 +47,7 @@ namespace DalleVia_Interface.CLR
         public event Action LockWarningDone;
 
         private readonly SimController g_Board;
-        // 代替 Module.g_HideWnd 的隐藏窗口，事件经它回到 UI 线程
+        // Hidden window in place of Module.g_HideWnd; events reach the UI thread through it.
         private readonly Control g_HideWnd = new Control();
         private bool IsCRC = true;
 
@@ -67,7 +67,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 连接的通讯方式，与 MachinePar.Protocol 一致
+        /// How the controller is connected, the same as MachinePar.Protocol.
         /// </summary>
         public CommunicationProtocol Protocol
         {
@@ -78,18 +78,18 @@ namespace DalleVia_Interface.CLR
         public uint RefLibFlag { get { return g_Board.RefLibFlag; } }
 
         /// <summary>
-        /// 剩余授权时间（单位 5 分钟）
+        /// Authorized time left (in units of 5 minutes).
         /// </summary>
         public uint TotalTimeLock { get { return g_Board.TotalTimeLock; } }
         public bool IsPutLock { get { return g_Board.IsPutLock; } }
 
         /// <summary>
-        /// 解锁挑战码
+        /// Unlock challenge code.
         /// </summary>
         public uint UnLockKey { get { return g_Board.LockCode; } }
 
         /// <summary>
-        /// 提交密码：op 1 设锁，2 解锁，3 延时；由控制器判定
+        /// Sends a password: op 1 sets the lock, 2 unlocks, 3 extends; the controller decides.
         /// </summary>
         public void UnlockKey(int op, uint key, uint time, out bool ok)
         {
@@ -102,7 +102,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 读（IsRead）或写控制器的参数块
+        /// Reads (IsRead) or writes the controller's parameter block.
         /// </summary>
         public void AccessParameters(bool IsRead, ControlerPar par)
         {
@@ -114,7 +114,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 立即返回；找到设备后在 UI 线程触发 FindDone，5 秒后按锁状态触发 LockDone（1）或 LockWarningDone（2）
+        /// Returns at once; raises FindDone on the UI thread when the controller is found, and 5 s later LockDone (1) or LockWarningDone (2) by the lock state.
         /// </summary>
         public void Open()
         {

@@ -7,8 +7,8 @@ using System.Text;
 namespace DalleVia_Interface.CLR
 {
     /// <summary>
-    /// INI 文件读写（托管代码，Mono 下没有 kernel32 的 Get/WritePrivateProfileString）。
-    /// 读不到或转换失败时返回默认值。
+    /// Reads and writes INI files (managed code: Mono has no kernel32 Get/WritePrivateProfileString).
+    /// A missing key or a value that does not convert gives the default.
     /// </summary>
     public class IniFile
     {
@@ -30,7 +30,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 接受 1/0 与 True/False
+        /// Takes 1/0 and True/False.
         /// </summary>
         public void ReadBool(string section, string key, bool def, out bool value)
         {
@@ -55,7 +55,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 读取 [section] 下 key 的值，没有时返回 def
+        /// Value of key under [section], or def when there is none.
         /// </summary>
         public static string GetValue(string section, string key, string def, string fileName)
         {
@@ -74,7 +74,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 写入 [section] 下 key 的值，没有该节或键时添加
+        /// Writes the value of key under [section], adding the section or key when missing.
         /// </summary>
         public static void SetValue(string section, string key, string value, string fileName)
         {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace DalleVia_Interface.CLR
 {
     /// <summary>
-    /// 通讯方式
+    /// How the controller is connected.
     /// </summary>
     public enum CommunicationProtocol
     {
@@ -17,7 +17,7 @@ namespace DalleVia_Interface.CLR
     }
 
     /// <summary>
-    /// 机台参数（单例），启动时从 Machine\MachinePar.ini 读取，SaveIniFile 写回。
+    /// Machine parameters (single instance), read from Machine\MachinePar.ini at start and written back by SaveIniFile.
     /// </summary>
     public class MachinePar
     {
@@ -62,7 +62,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 保存参数
+        /// Saves the parameters.
         /// </summary>
         public void SaveIniFile()
         {
@@ -72,7 +72,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 按字段名读写一节的全部公共值字段
+        /// Reads or writes every public value field of one section by field name.
         /// </summary>
         private void Access(object obj, string section, bool IsRead)
         {

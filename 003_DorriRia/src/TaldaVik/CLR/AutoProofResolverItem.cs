@@ -1,7 +1,7 @@
 namespace DalleVia_Interface.CLR
 {
     /// <summary>
-    /// 一个镜头倍率位置的校正数据（AutoProofResolver 以 out 读入各字段）
+    /// Calibration of one lens zoom position (AutoProofResolver reads each field through out).
     /// </summary>
     public class AutoProofResolverItem
     {
@@ -16,7 +16,7 @@ namespace DalleVia_Interface.CLR
     }
 
     /// <summary>
-    /// 第 2 种镜头马达（PMS）的定位参数：12 个倍率位置及其间距
+    /// Positioning parameters of the second lens motor type (PMS): 12 zoom positions and their spacing.
     /// </summary>
     public class PmsMotor
     {

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace DalleVia_Interface.CLR
 {
     /// <summary>
-    /// 界面文字：从当前语言的语言文件（Lang\Lang{LanguageID}.ini，[Lang] 节）读取，
-    /// 文件中没有该 id 时返回 id 本身。
+    /// Screen texts, read from the current language's file (Lang\Lang{LanguageID}.ini, section [Lang]);
+    /// an id the file lacks is returned as it is.
     /// </summary>
     public static class Lang
     {
@@ -22,7 +22,7 @@ namespace DalleVia_Interface.CLR
         }
 
         /// <summary>
-        /// 切换到该语言的语言文件，没有时建立空文件
+        /// Switches to that language's file, creating an empty one when missing.
         /// </summary>
         public static void CreateLangIniFile(int LanguageID)
         {
