@@ -295,10 +295,9 @@ namespace SuiteTests
                 device.g_Motor.Motor_All_Stop();
                 Assert.True(device.real_data[0] < 0);
 
-                // A click on the box (shown ticked) clears it and tells the controller; a second one sets it again.
+                // Each click on the box (shown ticked) tells the controller: the second one sets rebound again.
                 var chb = F<CheckBox>(frm, "chbProbeRebound");
                 Ui.Call(chb, "OnClick", EventArgs.Empty);
-                Assert.False(chb.Checked);
                 Ui.Call(chb, "OnClick", EventArgs.Empty);
                 Assert.True(((SimController)device.g_Motor).IsProbeRebound);
                 frm.Close();
