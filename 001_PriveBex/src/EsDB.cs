@@ -295,6 +295,7 @@ namespace PriveBex
                     IsUserChecking = false;
                     return;
                 }
+                rsp.Close();
 
 
             req = WebRequest.Create(loginURL);
