@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace PriveBex
@@ -319,6 +320,10 @@ namespace PriveBex
             {
                 ErrorID = 10;
             }
+            else if (!IndicesComplete(NoLinePoint) || !IndicesComplete(P_RefPoint) || !IndicesComplete(N_RefPoint))
+            {
+                ErrorID = 11;
+            }
             if (ErrorID == 0)
             {
                 // Only reached once the count checks passed, so P_RefPoint holds RefStep + 1
@@ -334,6 +339,11 @@ namespace PriveBex
                 return true;
             }
             return false;
+        }
+
+        private static bool IndicesComplete(List<LinearScalePoint> ls)
+        {
+            return ls.All(p => p.Index >= 0 && p.Index < ls.Count) && ls.Select(p => p.Index).Distinct().Count() == ls.Count;
         }
 
         private bool ScanLine(string s, out char Flag, out uint uVal, out int iVal, out double fVal)
@@ -440,10 +450,10 @@ namespace PriveBex
                 case 'L':
                 case 'P':
                 case 'B':
-                case 'Z': ok = (LineData.Count == 2) && double.TryParse(LineData[1], out fok); break;
+                case 'Z': ok = (LineData.Count == 2) && double.TryParse(LineData[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fok); break;
                 case 'D':
                 case 'I':
-                case 'J': ok = (LineData.Count == 3) && int.TryParse(LineData[1], out iok) && double.TryParse(LineData[2], out fok); break;
+                case 'J': ok = (LineData.Count == 3) && int.TryParse(LineData[1], out iok) && double.TryParse(LineData[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fok); break;
                 case 'T': ok = (LineData.Count == 2) && Int32.TryParse(LineData[1], out iok); break;
                 case 'C': ok = (LineData.Count == 2) && (Int32.TryParse(LineData[1], out iok)); break;
                 case 'R':
@@ -689,6 +699,14 @@ namespace PriveBex
             {
                 if (i >= 200)
                 { break; }
+                if (i >= read_data.NoLinePoint.Count)
+                {
+                    err_id = 4;
+                    strCheckMsg += err_str[4];
+                    strCheckMsg += string.Format("  " + GetLanguageStr("Write", "写", "寫") + ":  {0,1:D0}  " + GetLanguageStr("Read", "读", "讀") + " : {1 ,1:D0}", this.NoLinePoint.Count, read_data.NoLinePoint.Count);
+                    strCheckMsg += "\n";
+                    break;
+                }
 
                 // Written points are compared after rounding to the scale resolution, the same
                 // rounding the controller's stored values are compared against here. Reference
