@@ -192,6 +192,13 @@ namespace PriveBex
                 strMsg = strMsgList[0];
                 time_step = 0;
                 Write();
+                if (!IsWriteOk)
+                {
+                    strMsg = strMsgList[4];
+                    step = 5;
+                    g_Device.SetCRC(true);
+                    return;
+                }
                 step = 2;
                 strMsg = strMsgList[1];
                 time_step = 0;
