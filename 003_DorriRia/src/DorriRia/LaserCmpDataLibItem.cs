@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using DalleVia_Interface.CLR;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DorriRia
@@ -111,7 +112,7 @@ namespace DorriRia
             {
                 // Example line for point 3 with L 1200 and Z 0.5: "D,  3 ,       1200 ,
                 // 0.50000".
-                sTmp = string.Format("D, {0,2:D0} , {1,10:F0} ,{2,15:F5}", item.no, item.L, item.Z);
+                sTmp = string.Format(CultureInfo.InvariantCulture, "D, {0,2:D0} , {1,10:F0} ,{2,15:F5}", item.no, item.L, item.Z);
                 sw.WriteLine(sTmp);
             }
 
@@ -218,7 +219,7 @@ namespace DorriRia
                             if (!int.TryParse(sParams[2], out pos[2]))
                                 return false;
 
-                            if (!double.TryParse(sParams[3], out nParam[3]))
+                            if (!double.TryParse(sParams[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out nParam[3]))
                                 return false;
 
                             // Points already read stay changed even if a later line makes Load
