@@ -282,13 +282,14 @@ namespace DorriRia
 
         /// <summary>
         /// Reads by position, not by key, so the order must match SaveValue: 2 window values, 3
-        /// on/off and level pairs, then 9 inner and 9 outer pairs, 44 rows in all. Fewer rows throw
-        /// IndexOutOfRangeException. Text that does not parse becomes 0.
+        /// on/off and level pairs, then 9 inner and 9 outer pairs, 44 rows in all. Fewer rows give
+        /// the defaults. Text that does not parse becomes 0.
         /// </summary>
         private void LoadValue(List<string[]> ls)
         {
             int i = 0;
             int LoadedCount = ls.Count;
+            if (LoadedCount < 44) { InitVal(); return; }
 
             string[] keys = new string[LoadedCount];
             int[] Vals = new int[LoadedCount];
