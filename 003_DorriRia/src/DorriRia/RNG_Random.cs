@@ -60,10 +60,10 @@ namespace DorriRia
         object Get_16B_Float() 
         { 
             byte[] b = GetBuf(16);
-            return new decimal(new int[] { BitConverter.ToInt32(b, 0),
+            return new decimal(BitConverter.ToInt32(b, 0),
                                    BitConverter.ToInt32(b, 4),
                                    BitConverter.ToInt32(b, 8),
-                                   BitConverter.ToInt32(b, 12) });
+                                   (b[15] & 0x80) != 0, (byte)(b[14] % 29));
         }
 
         object Get_16B_Guid() { return new Guid(GetBuf(16)); }
