@@ -609,6 +609,7 @@ namespace DorriRia
                         if (r < Spacing)
                         {
                             this.IsDownAllFlag = true;
+                            DownAllValue.IsOpen = !DownAllValue.IsOpen;
                         }
                         else
                         {
