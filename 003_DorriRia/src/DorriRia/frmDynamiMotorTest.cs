@@ -476,7 +476,8 @@ namespace DorriRia
                 // Set before the thread starts so GoRun's loop condition holds on entry.
                 frmDynamiMotorTest.IsRuning = true;
                 // Not marked background, so this thread keeps the process alive until it ends.
-                new Thread(this.GoRun).Start();
+                goThread = new Thread(this.GoRun);
+                goThread.Start();
                 return;
             }
 
@@ -542,6 +543,7 @@ namespace DorriRia
             if (this.btn终止 == sender)
             {
                 IsRuning = false;
+                goThread = null;
                 btn录制.Enabled = true;
                 btn播放.Enabled = true;
                 btn终止.Enabled = true;
@@ -591,7 +593,7 @@ namespace DorriRia
             bool Z_bOk = false;
             bool I_bOk = false;
 
-            while (frmDynamiMotorTest.IsRuning && cycle < this.PlayTimes)
+            while (GoRunActive() && cycle < this.PlayTimes)
             {
                 cycle++;
                 this.Invoke((Action)(() =>
@@ -599,7 +601,7 @@ namespace DorriRia
                     this.labPlayTimes.Text = cycle.ToString();
                 }));
 
-                for (int i = 0; frmDynamiMotorTest.IsRuning && i < go_ls.Count(); i++)
+                for (int i = 0; GoRunActive() && i < go_ls.Count(); i++)
                 {
                     p = go_ls[i];
                     this.Invoke((Action)(() =>
@@ -627,7 +629,7 @@ namespace DorriRia
                     Y_bOk = true;
                     Z_bOk = true;
                     I_bOk = true;
-                    while (frmDynamiMotorTest.IsRuning)
+                    while (GoRunActive())
                     {
                         Thread.Sleep(100);
                         if (p.IsXYZ)
@@ -687,12 +689,12 @@ namespace DorriRia
                         continue;
                     }
 
-                    if (!frmDynamiMotorTest.IsRuning)
+                    if (!GoRunActive())
                     {
                         continue;
                     }
 
-                    while (frmDynamiMotorTest.IsRuning)
+                    while (GoRunActive())
                     {
                         Thread.Sleep(100);
                     }
@@ -701,14 +703,22 @@ namespace DorriRia
 
             // Reached with IsRuning still true only after all cycles completed. The stop handler
             // is then run on the UI thread to restore the buttons and decelerate the axes.
-            if (frmDynamiMotorTest.IsRuning)
+            if (GoRunActive())
             {
                 this.Invoke((Action)(() =>
                 {
                     btnGo_Click(this.btn终止, null);
                 }));
             }
-            frmDynamiMotorTest.IsRuning = false;
+            if (goThread == Thread.CurrentThread)
+            {
+                frmDynamiMotorTest.IsRuning = false;
+            }
+        }
+
+        private bool GoRunActive()
+        {
+            return frmDynamiMotorTest.IsRuning && goThread == Thread.CurrentThread;
         }
 
         bool SleepWhileRunning(int milliseconds)
@@ -2522,6 +2532,7 @@ namespace DorriRia
         private bool y_move_done;
         private bool z_move_done;
         private bool i_move_done;
+        private volatile Thread goThread;
         /// <summary>
         /// One static flag for all three runners (playback, continuous move, open-loop). Starting
         /// any of them sets it; clearing it makes whichever is running leave its loops. Closing the
