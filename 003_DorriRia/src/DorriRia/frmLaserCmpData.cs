@@ -314,24 +314,33 @@ namespace DorriRia
             // created them.
             Thread Form_Thread = new Thread(delegate()
             {
-                this.Invoke((MethodInvoker)delegate()
+                try
                 {
-                    // The timer is stopped first so its 10 ms updates do not overwrite the status
-                    // text during the write and the 2 s pause that follows.
-                    timer.Enabled = false;
-                    labLValue.Text = "正在写入补偿表....";
-                });
-                g_LaserCmpData.CurrentLibItem.Burn();
-                this.Invoke((MethodInvoker)delegate()
+                    this.Invoke((MethodInvoker)delegate()
+                    {
+                        // The timer is stopped first so its 10 ms updates do not overwrite the status
+                        // text during the write and the 2 s pause that follows.
+                        timer.Enabled = false;
+                        labLValue.Text = "正在写入补偿表....";
+                    });
+                    g_LaserCmpData.CurrentLibItem.Burn();
+                    this.Invoke((MethodInvoker)delegate()
+                    {
+                        labLValue.Text = "成功写入补偿表!";
+                    });
+                    Thread.Sleep(2000);
+                    this.Invoke((MethodInvoker)delegate()
+                    {
+                        timer.Enabled = true;
+                        labLValue.Text = "正在写入补偿表....";
+                    });
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException)
                 {
-                    labLValue.Text = "成功写入补偿表!";
-                });
-                Thread.Sleep(2000);
-                this.Invoke((MethodInvoker)delegate()
-                {
-                    timer.Enabled = true;
-                    labLValue.Text = "正在写入补偿表....";
-                });
+                    // A window closed during the write has no handle left to update.
+                    if (!this.IsDisposed && this.IsHandleCreated) { throw; }
+                }
             });
             Form_Thread.Start();
         }
@@ -511,7 +520,7 @@ namespace DorriRia
                     g_LaserCmpData.CurrentLibItem.CmpData[1].Z = Z;
                 }
             }
-            if ((null == sender) || (txtZValue10 == sender))
+            if ((null == sender) || (txtZValue0 == sender))
             {
                 if (double.TryParse(txtZValue0.Text, out Z))
                 {
@@ -594,6 +603,7 @@ namespace DorriRia
             {
                 cbx材料表面表.Items.Add(g_LaserCmpData.lib[Index].FileName);
             }
+            txtLaserRawVlue_UpdDate();
             cbx材料表面表.SelectedIndex = 0;
         }
 
