@@ -320,7 +320,7 @@ namespace DorriRia
 
                 foreach (Control con in Controls)
                 {
-                    con.Enabled = IsEnabled;
+                    con.Enabled = IsEnabled || IsStop;
                 }
             });
 
