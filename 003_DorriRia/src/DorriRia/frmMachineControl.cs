@@ -261,8 +261,8 @@ namespace DorriRia
         private void btnStop_Click(object sender, EventArgs e)
         {
             btn_z_p_up_move.Enabled = true;
-            btn_i_p_Left_move.Enabled = true;
-            btn_i_n_right_move.Enabled = true;
+            btn_i_p_Left_move.Enabled = g_ConPar.par.m_camera_motor_type != 0;
+            btn_i_n_right_move.Enabled = g_ConPar.par.m_camera_motor_type != 0;
             zIsMoveing = false;
             iIs_n_Moveing = false;
             iIs_p_Moveing = false;
