@@ -151,9 +151,11 @@ namespace DorriRia
         {
             for (int i = 0; i < 3; i++)
             {
-                // If a box is empty or does not parse, TryParse leaves 0 for that axis, so the
-                // move goes to 0.
-                double.TryParse(Pos目标[i].Text, out PosData[i]);
+                // If a box is empty or does not parse, no move is made.
+                if (!double.TryParse(Pos目标[i].Text, out PosData[i]))
+                {
+                    return;
+                }
             }
 
             g_MotorG01.G01_Closed_Cycle(PosData[0], PosData[1], PosData[2], Is定位模式, g_ConPar.IsCoordinateMode);
