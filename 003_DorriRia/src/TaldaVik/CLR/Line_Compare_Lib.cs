@@ -165,8 +165,7 @@ namespace DalleVia_Interface.CLR
             strLine = string.Format(System.Globalization.CultureInfo.InvariantCulture, "Z,{0:F5},{1:F5},{2:F10}", z_line_cmp.StanVal, z_line_cmp.MeasVal, z_line_cmp.CoefVal);
             ls.Add(strLine);
 
-            SaveFile(ls);
-            return true;
+            return SaveFile(ls);
         }
         public bool LoadTxt()
         {
@@ -324,7 +323,7 @@ namespace DalleVia_Interface.CLR
             return true;
         }
 
-        private void SaveFile(List<string> ls)
+        private bool SaveFile(List<string> ls)
         {
             try
             {
@@ -343,8 +342,8 @@ namespace DalleVia_Interface.CLR
             }
             catch
             {
-                // If the file cannot be opened, nothing is written and the caller is not told.
-                return ;
+                // If the file cannot be opened, nothing is written and false is returned.
+                return false;
             }
             // Written without a BOM. LoadTxt strips a BOM anyway, so files with or without one
             // both load.
@@ -358,6 +357,7 @@ namespace DalleVia_Interface.CLR
                 sw.Close();
                 fs.Close();
             }
+            return true;
         }
         private bool LoadFile(out string[] FileLine)
         {
