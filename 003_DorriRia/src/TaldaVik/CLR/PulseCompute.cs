@@ -20,6 +20,7 @@ namespace DalleVia_Interface.CLR
         /// </summary>
         bool send_stop_flag = true;//线程运行标志；
         bool _IsComputeOk = false;
+        Thread _worker = null;
 
 
         ControlDevice g_Device;
@@ -58,7 +59,7 @@ namespace DalleVia_Interface.CLR
         //开始计算
         public void Start(bool[] select_flag)
         {
-            if (send_stop_flag == false)
+            if (send_stop_flag == false || (_worker != null && _worker.IsAlive))
                 return;
             send_stop_flag = false;
             _IsComputeOk = false;
@@ -68,6 +69,7 @@ namespace DalleVia_Interface.CLR
             i_select_flag = select_flag[3];
 
             Thread th = new Thread(Compute);
+            _worker = th;
             th.Start();
         }
 
