@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -80,16 +81,16 @@ namespace DalleVia_Interface.CLR
             string strLine = "";
 
             // Layout read back by LoadTxt: a blank line, an S line with 1 or 0, a blank line, then
-            // D lines for 45 and 135 with five decimals in the current culture, e.g. "D,
+            // D lines for 45 and 135 with five decimals in the invariant culture, e.g. "D,
             // 45,0.12345".
             ls.Add("");
             strLine = string.Format("S,    {0,1:D0}", (error_flag == true) ? 1 : 0);
             ls.Add(strLine);
 
             ls.Add("");
-            strLine = string.Format("D,     45,{0,1:F5}", MeasVal45);
+            strLine = string.Format(CultureInfo.InvariantCulture, "D,     45,{0,1:F5}", MeasVal45);
             ls.Add(strLine);
-            strLine = string.Format("D,     135,{0,1:F5}", MeasVa135);
+            strLine = string.Format(CultureInfo.InvariantCulture, "D,     135,{0,1:F5}", MeasVa135);
             ls.Add(strLine);
 
             SaveFile(ls);
@@ -128,7 +129,7 @@ namespace DalleVia_Interface.CLR
                      let ss = s.Split(',')
                      where ss[0].StartsWith("D")
                      where ss.Length >= 3
-                     select new { name = ss[0], Dir = int.Parse(ss[1]), Value = double.Parse(ss[2]) };
+                     select new { name = ss[0], Dir = int.Parse(ss[1]), Value = double.Parse(ss[2], CultureInfo.InvariantCulture) };
 
             //检查文件
             if (lns.Count() != 3 || Os.Count() != 1 || Ds.Count() != 2)
