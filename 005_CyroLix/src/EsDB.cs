@@ -65,6 +65,7 @@ namespace CyroLix
 				return;
 
 			}
+			myWebResponse.Close();
 			myWebRequest = System.Net.WebRequest.Create(temp);
 			myWebRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
 			try
@@ -140,11 +141,8 @@ namespace CyroLix
 			string sql1 = "update machine_info set enabled='F' where machine_num=@machine_num and enabled='T'";
 			string sql = "insert into machine_info(user_name,machine_num,machine_type,machine_size,card_type,enabled)" +
 				"values(@user_name,@machine_num,@machine_type,@machine_size,@card_type,'T')";
-			if (ExecuteSQL(sql1, new SqlParameter[] { Param("@machine_num", this.v机床编号) }) >= 1)
-			{
-				return true;
-			}
-			else if (ExecuteSQL(sql, new SqlParameter[] {
+			ExecuteSQL(sql1, new SqlParameter[] { Param("@machine_num", this.v机床编号) });
+			if (ExecuteSQL(sql, new SqlParameter[] {
 				Param("@user_name", this.v用户名),
 				Param("@machine_num", this.v机床编号),
 				Param("@machine_type", this.v机床型号),
