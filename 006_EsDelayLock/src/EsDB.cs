@@ -42,6 +42,7 @@ namespace EsDelayLock
 			}
 			
 			
+			webResponse.Close();
 			webRequest = System.Net.WebRequest.Create(aUrlpath);
 			
 			webRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
