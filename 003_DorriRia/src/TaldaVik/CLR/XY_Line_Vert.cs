@@ -93,8 +93,7 @@ namespace DalleVia_Interface.CLR
             strLine = string.Format(CultureInfo.InvariantCulture, "D,     135,{0,1:F5}", MeasVa135);
             ls.Add(strLine);
 
-            SaveFile(ls);
-            return true;
+            return SaveFile(ls);
         }
         /// <summary>
         /// 加载TXT文件
@@ -157,7 +156,7 @@ namespace DalleVia_Interface.CLR
         /// 保存文件
         /// </summary>
         /// <param name="ls"></param>
-        private void SaveFile(List<string> ls)
+        private bool SaveFile(List<string> ls)
         {
             try
             {
@@ -176,7 +175,7 @@ namespace DalleVia_Interface.CLR
             { fs = new FileStream(strFileName, FileMode.Create, FileAccess.Write); }
             catch
             {
-                return;
+                return false;
             }
 
             // Encoding.Default is the system ANSI code page, and LoadFile reads with the same
@@ -185,6 +184,7 @@ namespace DalleVia_Interface.CLR
             foreach (string strLine in ls) { sw.WriteLine(strLine); }
             sw.Close();
             fs.Close();
+            return true;
         }
         /// <summary>
         /// 文件加载
