@@ -34,6 +34,7 @@ namespace DalleVia_Interface.CLR
         /// true when it ends.
         /// </summary>
         internal bool home_stop = true;
+        System.Threading.Thread _worker = null;
 
         ControlDevice g_Device;
         ILineScale g_LineScale;
@@ -93,7 +94,7 @@ namespace DalleVia_Interface.CLR
         }
         public void Start(int[] home_dir)
         {
-            if (!home_stop)
+            if (!home_stop || (_worker != null && _worker.IsAlive))
             {
                 return;
             }
@@ -127,22 +128,22 @@ namespace DalleVia_Interface.CLR
                 {
                     // Threads created this way are foreground threads, so an unfinished run keeps
                     // the process alive until the routine returns.
-                    new System.Threading.Thread(UsbEvOnRef).Start();
+                    (_worker = new System.Threading.Thread(UsbEvOnRef)).Start();
                 }
                 else
                 {
-                    new System.Threading.Thread(ManuallyOnRef).Start();
+                    (_worker = new System.Threading.Thread(ManuallyOnRef)).Start();
                 }
             }
             else
             {
                 if(g_ConPar.par.x_abs_flag || g_ConPar.par.y_abs_flag || g_ConPar.par.z_abs_flag)
                 {
-                    new System.Threading.Thread(AbsOnRef).Start();
+                    (_worker = new System.Threading.Thread(AbsOnRef)).Start();
                 }
                 else
                 {
-                    new System.Threading.Thread(OldOnRef).Start();
+                    (_worker = new System.Threading.Thread(OldOnRef)).Start();
                 }
             }
 
