@@ -1572,7 +1572,8 @@ namespace DorriRia
                 this.y_move_done = this.chbYMove.Checked;
                 this.z_move_done = this.chbZMove.Checked;
                 this.i_move_done = this.chbIMove.Checked;
-                new Thread(this.MoveThread).Start();
+                goThread = new Thread(this.MoveThread);
+                goThread.Start();
                 return;
             }
 
@@ -1599,7 +1600,7 @@ namespace DorriRia
             this.g_Motor.Motor_All_Stop();
             Thread.Sleep(100);
 
-            while (frmDynamiMotorTest.IsRuning && cycle < this.PlayTimes)
+            while (GoRunActive() && cycle < this.PlayTimes)
             {
                 cycle++;
                 this.Invoke((Action)(() =>
@@ -1653,7 +1654,7 @@ namespace DorriRia
 
                 // While an axis moves (done 0), hitting a limit or decel switch decelerates that
                 // axis. The loop ends only when all four axes report done, selected or not.
-                while (frmDynamiMotorTest.IsRuning)
+                while (GoRunActive())
                 {
                     if (this.x_move_done && g_Motor.Motor_Axis_Check_Done(X_AXIS) == 0)
                     {
@@ -1706,7 +1707,7 @@ namespace DorriRia
 
             // Reached with IsRuning still true after the last cycle; the stop handler re-enables
             // the panel and decelerates the axes.
-            if (frmDynamiMotorTest.IsRuning)
+            if (GoRunActive())
             {
                 this.Invoke((Action)(() =>
                 {
