@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.IO;
 using System.Text;
@@ -1350,8 +1351,8 @@ namespace DorriRia
                 // elsewhere.
                 strNo = string.Format("N{0,1:D0} ; ", i);
                 strVal = (p.IsXYZ ?
-                          string.Format("[X,Y,Z] = {0,10:F5}, {1,10:F5},  {2,10:F5}", p.X, p.Y, p.Z) :
-                          string.Format("[I] = {0,1:F0}", p.I));
+                          string.Format(CultureInfo.InvariantCulture, "[X,Y,Z] = {0,10:F5}, {1,10:F5},  {2,10:F5}", p.X, p.Y, p.Z) :
+                          string.Format(CultureInfo.InvariantCulture, "[I] = {0,1:F0}", p.I));
 
                 ls.Add(strNo + strVal);
             }
@@ -1395,17 +1396,17 @@ namespace DorriRia
                 // double.TryParse accepts the padding spaces left by the formatting. A point that
                 // fails to parse is skipped, not fatal.
                 string[] sa = strVal.Split(',');
-                if (!double.TryParse(sa[0], out x))
+                if (!double.TryParse(sa[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out x))
                 {
                     return false;
                 }
 
-                if (!double.TryParse(sa[1], out y))
+                if (!double.TryParse(sa[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out y))
                 {
                     return false;
                 }
 
-                if (!double.TryParse(sa[2], out z))
+                if (!double.TryParse(sa[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out z))
                 {
                     return false;
                 }
@@ -1416,7 +1417,7 @@ namespace DorriRia
             }
             else
             {
-                if (!double.TryParse(strVal, out v))
+                if (!double.TryParse(strVal, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v))
                 {
                     return false;
                 }
