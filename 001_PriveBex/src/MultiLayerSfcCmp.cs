@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -95,9 +96,9 @@ namespace PriveBex
 			//写入机床编号
 			strLine = string.Format("A ,{0,8:D0},{1,2:D1},{2,2:D0}", MachineNo, ModelNo, ModelSize);
 			ls.Add(strLine);
-			strLine = string.Format("B ,  {0,4:D0} ,     {1,4:D0} ,    {2,4:D0} ,     {3,12:F5} ,    {4,12:F5} ,     {5,12:F5} ,    {6,12:F5}", x_point_count, y_point_count, z_heigt_count, x_pitch, y_pitch, z_heigt_pitch, z_start);
+			strLine = string.Format(CultureInfo.InvariantCulture, "B ,  {0,4:D0} ,     {1,4:D0} ,    {2,4:D0} ,     {3,12:F5} ,    {4,12:F5} ,     {5,12:F5} ,    {6,12:F5}", x_point_count, y_point_count, z_heigt_count, x_pitch, y_pitch, z_heigt_pitch, z_start);
 			ls.Add(strLine);
-			strLine = string.Format("C ,  {0,1:F5} ", temperature);//写入温度
+			strLine = string.Format(CultureInfo.InvariantCulture, "C ,  {0,1:F5} ", temperature);//写入温度
 			ls.Add(strLine);
 			for(int z = 0; z < z_heigt_count; z++)
 			{
@@ -106,7 +107,7 @@ namespace PriveBex
 				{
 					for(int x = 0; x < x_point_count; x++)
 					{
-						strLine = string.Format("D ,  {0,4:D0} ,     {1,4:D0} ,    {2,4:D0} ,     {3,12:F5} ,    {4,12:F5}", x, y, z, lib[z].tab[x, y].X, lib[z].tab[x, y].Y);
+						strLine = string.Format(CultureInfo.InvariantCulture, "D ,  {0,4:D0} ,     {1,4:D0} ,    {2,4:D0} ,     {3,12:F5} ,    {4,12:F5}", x, y, z, lib[z].tab[x, y].X, lib[z].tab[x, y].Y);
 						ls.Add(strLine);
 					}
 				}
@@ -227,10 +228,10 @@ namespace PriveBex
 					x_point_count = int.Parse(arrFileData[1]),
 					y_point_count = int.Parse(arrFileData[2]),
 					z_z_heigt_count = int.Parse(arrFileData[3]),
-					x_pitch = double.Parse(arrFileData[4]),
-					y_pitch = double.Parse(arrFileData[5]),
-					z_heigt_pitch = double.Parse(arrFileData[6]),
-					z_start = double.Parse(arrFileData[7]),
+					x_pitch = double.Parse(arrFileData[4], CultureInfo.InvariantCulture),
+					y_pitch = double.Parse(arrFileData[5], CultureInfo.InvariantCulture),
+					z_heigt_pitch = double.Parse(arrFileData[6], CultureInfo.InvariantCulture),
+					z_start = double.Parse(arrFileData[7], CultureInfo.InvariantCulture),
 				};
 
 			if (BfileQury.Count() != 1)
@@ -264,7 +265,7 @@ namespace PriveBex
 				select new
 				{
 					flg = arrFileData[0].Trim()[0],
-					Temperature = double.Parse(arrFileData[1]),
+					Temperature = double.Parse(arrFileData[1], CultureInfo.InvariantCulture),
 				};
 			if (PSfileQury.Count() != 1)
 				return false;
@@ -289,8 +290,8 @@ namespace PriveBex
 					x_no = int.Parse(arrFileData[1]),
 					y_no = int.Parse(arrFileData[2]),
 					z_no = int.Parse(arrFileData[3]),
-					x_start = double.Parse(arrFileData[4]),
-					y_start = double.Parse(arrFileData[5]),
+					x_start = double.Parse(arrFileData[4], CultureInfo.InvariantCulture),
+					y_start = double.Parse(arrFileData[5], CultureInfo.InvariantCulture),
 				};
 			// Only the total is checked, so a repeated index overwrites the earlier point and
 			// leaves another at zero.
