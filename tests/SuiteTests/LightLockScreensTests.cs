@@ -45,7 +45,13 @@ namespace SuiteTests
                 light.InVal[1] = 0;
                 light.LoadXML();
                 Assert.Equal(300, light.InVal[1]);
-                Assert.True(File.Exists(Application.StartupPath + "/Machine/Light16Region.xml"));
+                string xml = Application.StartupPath + "/Machine/Light16Region.xml";
+                Assert.True(File.Exists(xml));
+
+                // A file with fewer rows than the 44 saved, as an older version left it, gives the defaults.
+                File.WriteAllText(xml, "<Light16Region><Setting><Name>x_frm_pos</Name><Value>100</Value></Setting></Light16Region>");
+                light.LoadXML();
+                Assert.Equal(512, light.InVal[1]);
             });
         }
 
@@ -122,6 +128,10 @@ namespace SuiteTests
                 Assert.Equal("mirror", data.CurrentLibItem.FileName);
                 Assert.Equal(1000, data.CurrentLibItem.CmpData[10].L);
                 Assert.Equal(6, data.CurrentLibItem.CmpData[10].Z, 6);
+                // Return in a Z box commits that row.
+                F<TextBox>(frm, "txtZValue0").Text = "2.5";
+                Ui.Call(frm, "txtLaserRawVlue_KeyUp", F<TextBox>(frm, "txtZValue0"), new KeyEventArgs(Keys.Return));
+                Assert.Equal(2.5, data.CurrentLibItem.CmpData[0].Z, 6);
 
                 // A table whose L values do not rise is refused before anything is sent.
                 F<TextBox>(frm, "txtLaserRawVlue5").Text = "50";

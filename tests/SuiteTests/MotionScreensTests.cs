@@ -431,8 +431,14 @@ namespace SuiteTests
                     var before = F<Label[]>(frm, "Real补偿前");
                     Assert.Equal(double.Parse(before[0].Text) + 0.01 * double.Parse(before[2].Text), double.Parse(after[0].Text), 4);
 
+                    // With the Z box still empty, as the screen opens, Go moves nothing.
                     var target = F<TextBox[]>(frm, "Pos目标");
-                    target[0].Text = "80"; target[1].Text = "70"; target[2].Text = "60";
+                    target[0].Text = "80"; target[1].Text = "70";
+                    double x = device.real_data[0];
+                    Click(frm, "btnGo_Click");
+                    Ui.WaitFor(() => false, 300);
+                    Assert.Equal(x, device.real_data[0], 4);
+                    target[2].Text = "60";
                     Click(frm, "btnGo_Click");
                     Assert.True(Idle(device));
                     Click(frm, "btnQuer_Click");

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -88,8 +89,37 @@ namespace SuiteTests
             Assert.False(new EcfBurner().LoadCodeFile(good.Select(l => l == "L, 100" ? "L, 120" : l).ToArray()));
             // D indices must run 0..S.
             Assert.False(new EcfBurner().LoadCodeFile(good.Where(l => l != "D, 3, 0.0030").ToArray()));
+            Assert.False(new EcfBurner().LoadCodeFile(good.Select(l => l == "D, 3, 0.0030" ? "D, 2, 0.0030" : l).ToArray()));
             // I and J each need 0..M.
             Assert.False(new EcfBurner().LoadCodeFile(good.Where(l => l != "J, 1, 60.002").ToArray()));
+        }
+
+        [Fact]
+        public void EcfAndSfcFilesKeepTheirDecimalPointUnderACommaCulture()
+        {
+            Ui.Run(() =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                string saved = Path.GetTempFileName();
+                try
+                {
+                    var ecf = new EcfBurner();
+                    Assert.True(ecf.LoadCodeFile(File.ReadAllLines(Data("axis.ecf"))));
+                    Assert.Equal(0.003, ecf.NoLinePoint[3].Pos, 6);
+
+                    MultiLayerSfcCmp sfc = MultiLayerSfcCmp.Instance;
+                    Assert.True(sfc.LoadFromTxt(Data("table.sfc")));
+                    Assert.True(sfc.SaveToTxt(saved));
+                    Assert.True(sfc.LoadFromTxt(saved));
+                    Assert.Equal(0.003, sfc.lib[0].tab[2, 1].X, 6);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                    File.Delete(saved);
+                }
+            });
         }
 
         [Fact]
