@@ -1,8 +1,5 @@
 using System;
-using S = System.Threading.Thread;
-using MM = System.Math;
-using TS = System.Threading.ThreadStart;
-using I = System.Int32;
+using System.Threading;
 using System.Windows.Forms;
 
 
@@ -34,7 +31,7 @@ namespace DalleVia_Interface.CLR
         /// true when it ends.
         /// </summary>
         internal bool home_stop = true;
-        System.Threading.Thread _worker = null;
+        Thread _worker = null;
 
         ControlDevice g_Device;
         ILineScale g_LineScale;
@@ -128,22 +125,22 @@ namespace DalleVia_Interface.CLR
                 {
                     // Threads created this way are foreground threads, so an unfinished run keeps
                     // the process alive until the routine returns.
-                    (_worker = new System.Threading.Thread(UsbEvOnRef)).Start();
+                    (_worker = new Thread(UsbEvOnRef)).Start();
                 }
                 else
                 {
-                    (_worker = new System.Threading.Thread(ManuallyOnRef)).Start();
+                    (_worker = new Thread(ManuallyOnRef)).Start();
                 }
             }
             else
             {
                 if(g_ConPar.par.x_abs_flag || g_ConPar.par.y_abs_flag || g_ConPar.par.z_abs_flag)
                 {
-                    (_worker = new System.Threading.Thread(AbsOnRef)).Start();
+                    (_worker = new Thread(AbsOnRef)).Start();
                 }
                 else
                 {
-                    (_worker = new System.Threading.Thread(OldOnRef)).Start();
+                    (_worker = new Thread(OldOnRef)).Start();
                 }
             }
 
@@ -179,7 +176,7 @@ namespace DalleVia_Interface.CLR
             home_stop = false;
             //停下所有电机
             g_Motor.Motor_All_Stop();
-            S.Sleep(300);
+            Thread.Sleep(300);
             // Axes that are not searched stay reported as found.
             _IsAxisFindOk[0] = true; 
             _IsAxisFindOk[1] = true;
@@ -213,19 +210,19 @@ namespace DalleVia_Interface.CLR
             if (z_abs_home_dir != 0 && g_ConPar.par.z_MotorExist && g_ConPar.par.z_LineScaleExit)
             {//先执行Z轴回零的动作
                 g_Motor.Motor_Axis_VMove(2, z_abs_home_dir, g_ConPar.home_z_speed);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_Motor.Motor_Axis_VMove(2, z_abs_home_dir, g_ConPar.home_z_speed);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 // check_z records how Z ended. It is true when its reading passed 1. It is false
                 // when Z reached its slow-down switch or limit on the home side, or stopped by
                 // itself. With false, the wait below does not hold for Z, and an armed Z is then
                 // reported as not found.
                 while (!home_stop)
                 {
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     // A scale reading whose magnitude is above 1 is what this class takes as a
                     // found reference mark, here and in most loops below.
-                    if (MM.Abs(d_real_data[2]) > 1)
+                    if (Math.Abs(d_real_data[2]) > 1)
                     {
                         g_Motor.Motor_Axis_Decel_Stop(2, g_ConPar.home_z_dcc);
                         check_z = true;
@@ -261,18 +258,18 @@ namespace DalleVia_Interface.CLR
             // result code below without an early return.
             while (!home_stop)
             {
-                S.Sleep(200);
-                if (!find_x && MM.Abs(d_real_data[0]) > 1)
+                Thread.Sleep(200);
+                if (!find_x && Math.Abs(d_real_data[0]) > 1)
                 {
                     find_x = true;
                 }
-                if (!find_y && MM.Abs(d_real_data[1]) > 1)
+                if (!find_y && Math.Abs(d_real_data[1]) > 1)
                 {
                     find_y = true;
                 }
                 if (check_z)
                 {
-                    if (!find_z && MM.Abs(d_real_data[2]) > 1)
+                    if (!find_z && Math.Abs(d_real_data[2]) > 1)
                     {
                         find_z = true;
                     }
@@ -314,7 +311,7 @@ namespace DalleVia_Interface.CLR
             bool find_i = false;
             home_stop = false;
             g_Motor.Motor_All_Stop();
-            S.Sleep(100);
+            Thread.Sleep(100);
             // Axes that were not asked for start as found. Axes that were asked for start as not
             // found until their search proves otherwise.
             _IsAxisFindOk[0] = !x_ref_done;
@@ -363,15 +360,15 @@ namespace DalleVia_Interface.CLR
                     int l = 0;
                     int home_i_time = (int)(g_ConPar.home_i_time * 10 + 0.5);
                     double last_x = g_Device.real_data[3];
-                    double pp_dist = MM.Abs(g_ConPar.home_i_back_distance);
+                    double pp_dist = Math.Abs(g_ConPar.home_i_back_distance);
                     double pdist = 0;
                     int go_p = 0;
 
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     while (!home_stop)
                     {
-                        S.Sleep(100);
+                        Thread.Sleep(100);
                         // The negative move counts as blocked once the reading fails to fall on
                         // two ticks. go_p is never reset, so those two ticks need not be
                         // consecutive.
@@ -393,11 +390,11 @@ namespace DalleVia_Interface.CLR
                     if (!home_stop)
                     {
                         g_Motor.Motor_All_Stop();
-                        S.Sleep(500);
+                        Thread.Sleep(500);
 
                         g_LineScale.find_i_ref();
 
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
 
                     if (!home_stop)
@@ -409,15 +406,15 @@ namespace DalleVia_Interface.CLR
                         g_Motor.Motor_Axis_VMove(3, 1, g_ConPar.home_i_speed);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                             if ((l++ >= home_i_time) || (g_Device.real_data[3] >= last_x))
                             {
-                                S.Sleep(500);
+                                Thread.Sleep(500);
                                 break;
                             }
                         }
                         g_Motor.Motor_All_Stop(); 
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                     }
 
                     // Found here means a positive reading above 1. The type 1 branch uses the
@@ -431,16 +428,16 @@ namespace DalleVia_Interface.CLR
                         // readings from -16 to -9.
                         pdist = pp_dist;
                         g_MotorG01.G01_Closed_Cycle((int)(-pdist));
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         g_Motor.Motor_All_Stop();
                     }
 
@@ -448,34 +445,34 @@ namespace DalleVia_Interface.CLR
                     {
                         pdist = pp_dist / 2;
                         g_MotorG01.G01_Closed_Cycle((int)(-pdist));
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         g_Motor.Motor_All_Stop();
                     }
                     if (find_i && !home_stop)
                     {
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
 
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3]) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3]) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         g_Motor.Motor_All_Stop();
                     }
                     g_LineScale.UpdateRefFlag();
@@ -487,10 +484,10 @@ namespace DalleVia_Interface.CLR
                     // the mark. It then drives positive and stops all axes as soon as the reading
                     // exceeds 1.
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(500);
+                    Thread.Sleep(500);
                     while (!home_stop)
                     {
-                        S.Sleep(20);
+                        Thread.Sleep(20);
                         if (g_Motor.Motor_Axis_Check_Done(3) == 1)
                         {
                             break;
@@ -500,54 +497,54 @@ namespace DalleVia_Interface.CLR
                     {
                         g_LineScale.find_i_ref();
 
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
 
                     if (!home_stop)
                     {
                         g_Motor.Motor_Axis_VMove(3, 1, g_ConPar.home_i_speed);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(20);
+                            Thread.Sleep(20);
                             if (g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                             // This stop-all repeats on every 20 ms tick while the reading stays
                             // above 1, until the axis reports done.
-                            if(MM.Abs(g_Device.real_data[3]) > 1)
+                            if(Math.Abs(g_Device.real_data[3]) > 1)
                             {
                                 g_Motor.Motor_All_Stop();
                             }
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
 
-                    if ((find_i = MM.Abs(g_Device.real_data[3]) > 1) && !home_stop)
+                    if ((find_i = Math.Abs(g_Device.real_data[3]) > 1) && !home_stop)
                     {//找到了，向后退
                         g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         while (!home_stop && g_Motor.Motor_Axis_Check_Done(3) == 0)
                         { 
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                         }
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                     }
 
                     if (find_i && !home_stop)
                     {
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         while (!home_stop && g_Motor.Motor_Axis_Check_Done(3) == 0)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                     }
                 }
                 g_LineScale.UpdateRefFlag();
@@ -596,19 +593,19 @@ namespace DalleVia_Interface.CLR
                     {//依据Z轴绝对系
 
                         g_LineScale.find_z_ref();
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         // Z travel in motor pulses is direction times pulses per pitch times
                         // distance. Example: z_motor_pulse 10000, z_screw_pitch 5, home_z_distance
                         // 10 and direction -1 give -20000. The move runs at the XY homing speed.
                         int prz = (int)(z_abs_home_dir * (g_ConPar.par.z_motor_pulse / g_ConPar.par.z_screw_pitch) * g_ConPar.home_z_distance);
                         g_MotorG01.G01_Open_Cycle(g_ConPar.home_xy_speed, 0, 0, prz);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         // No timeout. The loop ends on a Z reading above 1, on the axis reporting
                         // done, or on Stop.
                         while (true)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[2]) > 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[2]) > 1)
                             {
                                 break;
                             }
@@ -618,9 +615,9 @@ namespace DalleVia_Interface.CLR
                             }
                         }
                         g_Motor.Motor_All_Stop();
-                        S.Sleep(200);
+                        Thread.Sleep(200);
 
-                        find_z = MM.Abs(g_Device.real_data[2]) > 1;
+                        find_z = Math.Abs(g_Device.real_data[2]) > 1;
                     }
                     else
                     {
@@ -632,10 +629,10 @@ namespace DalleVia_Interface.CLR
 
                         //先靠一侧运动到底
                         g_Motor.Motor_Axis_AMove(2, 1, g_ConPar.home_z_speed, g_ConPar.home_z_acc);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(10);
+                            Thread.Sleep(10);
                             if (find_first && g_Motor.Motor_Axis_Check_Decl_Switch(2) > 0)
                             {
                                 find_first = false;
@@ -653,22 +650,22 @@ namespace DalleVia_Interface.CLR
                         }
 
                         g_LineScale.find_z_ref();
-                        S.Sleep(200);
+                        Thread.Sleep(200);
 
                         find_first = true;
                         find_second = true;
 
                         g_Motor.Motor_Axis_AMove(2, -1, g_ConPar.home_z_speed, g_ConPar.home_z_acc);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                             if (find_first && g_Motor.Motor_Axis_Check_Decl_Switch(2) < 0)
                             {
                                 find_first = false;
                                 g_Motor.Motor_Axis_Decel_Stop(2, g_ConPar.home_z_dcc);
                             }
-                            if (find_second && MM.Abs(g_Device.real_data[2]) > 1)
+                            if (find_second && Math.Abs(g_Device.real_data[2]) > 1)
                             {
                                 find_second = false;
                                 g_Motor.Motor_Axis_Decel_Stop(2, g_ConPar.home_z_dcc);
@@ -686,10 +683,10 @@ namespace DalleVia_Interface.CLR
                             return;
                         }
 
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         // Reads RefFlag afresh after UpdateRefFlag. The d_RefFlag snapshot taken
                         // at entry predates the search. Bit value 4 is Z.
-                        find_z = MM.Abs(g_Device.real_data[2]) > 1 || (g_Device.RefFlag & 4) == 4;
+                        find_z = Math.Abs(g_Device.real_data[2]) > 1 || (g_Device.RefFlag & 4) == 4;
 
                     }
                 }
@@ -707,8 +704,8 @@ namespace DalleVia_Interface.CLR
                     // timeout. X and Y are already armed during this wait.
                     do
                     {
-                        S.Sleep(300);
-                        if (MM.Abs(d_real_data[2]) > 1)
+                        Thread.Sleep(300);
+                        if (Math.Abs(d_real_data[2]) > 1)
                         {
                             find_z = true;
                             break;
@@ -731,10 +728,10 @@ namespace DalleVia_Interface.CLR
             {
                 do
                 {
-                    S.Sleep(300);
+                    Thread.Sleep(300);
                     if (do_x)
                     {
-                        if (MM.Abs(d_real_data[0]) > 1)
+                        if (Math.Abs(d_real_data[0]) > 1)
                         {
                             find_x = true;
                         }
@@ -745,7 +742,7 @@ namespace DalleVia_Interface.CLR
                     }
                     if (do_y)
                     {
-                        if (MM.Abs(d_real_data[1]) > 1)
+                        if (Math.Abs(d_real_data[1]) > 1)
                         {
                             find_y = true;
                         }
@@ -790,7 +787,7 @@ namespace DalleVia_Interface.CLR
 
             home_stop = false;
             g_Motor.Motor_All_Stop();
-            S.Sleep(100);
+            Thread.Sleep(100);
             _IsAxisFindOk[0] = !x_ref_done;
             _IsAxisFindOk[1] = !y_ref_done;
             _IsAxisFindOk[2] = !z_ref_done;
@@ -829,15 +826,15 @@ namespace DalleVia_Interface.CLR
                     int l = 0;
                     int home_i_time = (int)(g_ConPar.home_i_time * 10 + 0.5);
                     double last_x = g_Device.real_data[3];
-                    double pp_dist = MM.Abs(g_ConPar.home_i_back_distance);
+                    double pp_dist = Math.Abs(g_ConPar.home_i_back_distance);
                     double pdist = 0;
                     int go_p = 0;
 
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     while (!home_stop)
                     {
-                        S.Sleep(100);
+                        Thread.Sleep(100);
                         if (g_Device.real_data[3] >= last_x)
                         {
                             go_p++;
@@ -856,11 +853,11 @@ namespace DalleVia_Interface.CLR
                     if (!home_stop)
                     {
                         g_Motor.Motor_All_Stop();
-                        S.Sleep(500);
+                        Thread.Sleep(500);
 
                         g_LineScale.find_i_ref();
 
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
 
                     if (!home_stop)
@@ -870,31 +867,31 @@ namespace DalleVia_Interface.CLR
                         g_Motor.Motor_Axis_VMove(3, 1, g_ConPar.home_i_speed);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                             if ((l++ >= home_i_time) || (g_Device.real_data[3] >= last_x))
                             {
-                                S.Sleep(500);
+                                Thread.Sleep(500);
                                 break;
                             }
                         }
                         g_Motor.Motor_All_Stop();
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                     }
 
                     if ((do_i = (g_Device.real_data[3] > 1)) && !home_stop)
                     {
                         pdist = pp_dist;
                         g_MotorG01.G01_Closed_Cycle((int)(-pdist));
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         g_Motor.Motor_All_Stop();
                     }
 
@@ -902,34 +899,34 @@ namespace DalleVia_Interface.CLR
                     {
                         pdist = pp_dist / 2;
                         g_MotorG01.G01_Closed_Cycle((int)(-pdist));
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         g_Motor.Motor_All_Stop();
                     }
                     if (do_i && !home_stop)
                     {
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
 
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3]) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3]) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         g_Motor.Motor_All_Stop();
                     }
                     g_LineScale.UpdateRefFlag();
@@ -938,10 +935,10 @@ namespace DalleVia_Interface.CLR
                 else if (g_ConPar.par.m_camera_motor_type == 1)
                 {
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(500);
+                    Thread.Sleep(500);
                     while (!home_stop)
                     {
-                        S.Sleep(20);
+                        Thread.Sleep(20);
                         if (g_Motor.Motor_Axis_Check_Done(3) == 1)
                         {
                             break;
@@ -951,50 +948,50 @@ namespace DalleVia_Interface.CLR
                     {
                         g_LineScale.find_i_ref();
 
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
                     if (!home_stop)
                     {
                         g_Motor.Motor_Axis_VMove(3, 1, g_ConPar.home_i_speed);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(20);
+                            Thread.Sleep(20);
                             if (g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
-                            if (MM.Abs(g_Device.real_data[3]) > 1)
+                            if (Math.Abs(g_Device.real_data[3]) > 1)
                             {
                                 g_Motor.Motor_All_Stop();
                             }
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
-                    if ((do_i = MM.Abs(g_Device.real_data[3]) > 1) && !home_stop)
+                    if ((do_i = Math.Abs(g_Device.real_data[3]) > 1) && !home_stop)
                     {
                         g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         while (!home_stop && g_Motor.Motor_Axis_Check_Done(3) == 0)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                         }
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                     }
                     if (do_i && !home_stop)
                     {
                         //再次回到负极限位置
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                         while (!home_stop && g_Motor.Motor_Axis_Check_Done(3) == 0)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                     }
                 
                 }
@@ -1017,43 +1014,43 @@ namespace DalleVia_Interface.CLR
             if (px != 0)
             {
                 g_LineScale.find_x_ref();
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_LineScale.find_x_ref();
-                S.Sleep(100);
+                Thread.Sleep(100);
                 do_x = true;
             }
             if (py != 0)
             {
                 g_LineScale.find_y_ref();
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_LineScale.find_y_ref();
-                S.Sleep(100);
+                Thread.Sleep(100);
                 do_y = true;
             }
             if (pz != 0)
             {
                 g_LineScale.find_z_ref();
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_LineScale.find_z_ref();
-                S.Sleep(100);
+                Thread.Sleep(100);
                 do_z = true;
             }
 
             g_Motor.Motor_All_Stop();
-            S.Sleep(300);
+            Thread.Sleep(300);
             if (px != 0 || py !=0 || pz != 0)
             {
                 g_MotorG01.G01_Open_Cycle(g_ConPar.home_xy_speed, px, py, pz);
-                S.Sleep(500);
+                Thread.Sleep(500);
                 // Ends when every axis in the move reads above 1, when X, Y and Z all report done,
                 // or on Stop. There is no separate timeout. A stop does not return early, and
                 // results are still read from the scales below.
                 while (true)
                 {
-                    S.Sleep(100);
-                    bool in_left = !do_x || do_x && MM.Abs(g_Device.real_data[0]) > 1;
-                    bool in_right = !do_y || do_y && MM.Abs(g_Device.real_data[1]) > 1;
-                    bool in_top = !do_z || do_z && MM.Abs(g_Device.real_data[2]) > 1;
+                    Thread.Sleep(100);
+                    bool in_left = !do_x || do_x && Math.Abs(g_Device.real_data[0]) > 1;
+                    bool in_right = !do_y || do_y && Math.Abs(g_Device.real_data[1]) > 1;
+                    bool in_top = !do_z || do_z && Math.Abs(g_Device.real_data[2]) > 1;
 
                     if ((in_left && in_right && in_top) || 
                         (g_Motor.Motor_Axis_Check_Done(0) == 1 && g_Motor.Motor_Axis_Check_Done(1) == 1 && g_Motor.Motor_Axis_Check_Done(2) == 1))
@@ -1067,21 +1064,21 @@ namespace DalleVia_Interface.CLR
                 }
             }
             g_Motor.Motor_All_Stop();
-            S.Sleep(200);
+            Thread.Sleep(200);
 
             // Axes with a zero direction keep find_* true.
             if (x_abs_home_dir != 0)
             {
                 
-                find_x = MM.Abs(g_Device.real_data[0]) > 1;
+                find_x = Math.Abs(g_Device.real_data[0]) > 1;
             }
             if (y_abs_home_dir != 0 )
             {
-                find_y = MM.Abs(g_Device.real_data[1]) > 1;
+                find_y = Math.Abs(g_Device.real_data[1]) > 1;
             }
             if (z_abs_home_dir != 0 )
             {
-                find_z = MM.Abs(g_Device.real_data[2]) > 1;
+                find_z = Math.Abs(g_Device.real_data[2]) > 1;
             }
             _IsFindRefOk = find_x && find_y && find_z && do_i;
 
@@ -1103,7 +1100,7 @@ namespace DalleVia_Interface.CLR
             bool find_i = true;
             home_stop = false;
             g_Motor.Motor_All_Stop();
-            S.Sleep(300);
+            Thread.Sleep(300);
             _IsAxisFindOk[0] = !x_ref_done;
             _IsAxisFindOk[1] = !y_ref_done;
             _IsAxisFindOk[2] = !z_ref_done;
@@ -1116,17 +1113,17 @@ namespace DalleVia_Interface.CLR
                     int l = 0;
                     int home_i_time = (int)(g_ConPar.home_i_time * 10 + 0.5);
                     double last_x = g_Device.real_data[3];
-                    double pp_dist = MM.Abs(g_ConPar.home_i_back_distance);
+                    double pp_dist = Math.Abs(g_ConPar.home_i_back_distance);
                     double pdist = 0;
                     int go_p = 0;
 
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     while (!home_stop)
                     {
-                        S.Sleep(100);
+                        Thread.Sleep(100);
                         if (g_Device.real_data[3] >= last_x)
                         {
                             go_p++;
@@ -1145,11 +1142,11 @@ namespace DalleVia_Interface.CLR
                     if (!home_stop)
                     {
                         g_Motor.Motor_All_Stop();
-                        S.Sleep(500);
+                        Thread.Sleep(500);
 
                         g_LineScale.find_i_ref();
 
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
 
                     if (!home_stop)
@@ -1159,31 +1156,31 @@ namespace DalleVia_Interface.CLR
                         g_Motor.Motor_Axis_VMove(3, 1, g_ConPar.home_i_speed);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                             if ((l++ >= home_i_time) || (g_Device.real_data[3] >= last_x))
                             {
-                                S.Sleep(500);
+                                Thread.Sleep(500);
                                 break;
                             }
                         }
                         g_Motor.Motor_All_Stop();
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                     }
 
                     if ((find_i = (g_Device.real_data[3] > 1)) && !home_stop)
                     {
                         pdist = pp_dist;
                         g_MotorG01.G01_Closed_Cycle((int)(-pdist));
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         g_Motor.Motor_All_Stop();
                     }
 
@@ -1191,34 +1188,34 @@ namespace DalleVia_Interface.CLR
                     {
                         pdist = pp_dist / 2;
                         g_MotorG01.G01_Closed_Cycle((int)(-pdist));
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3] + pdist) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(200);
+                        Thread.Sleep(200);
                         g_Motor.Motor_All_Stop();
                     }
                     if (find_i && !home_stop)
                     {
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
 
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(100);
-                            if (MM.Abs(g_Device.real_data[3]) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
+                            Thread.Sleep(100);
+                            if (Math.Abs(g_Device.real_data[3]) <= 3.5 || g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
                         }
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         g_Motor.Motor_All_Stop();
                     }
                     g_LineScale.UpdateRefFlag();
@@ -1228,10 +1225,10 @@ namespace DalleVia_Interface.CLR
                 else if (g_ConPar.par.m_camera_motor_type == 1)
                 {
                     g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                    S.Sleep(500);
+                    Thread.Sleep(500);
                     while (!home_stop)
                     {
-                        S.Sleep(20);
+                        Thread.Sleep(20);
                         if (g_Motor.Motor_Axis_Check_Done(3) == 1)
                         {
                             break;
@@ -1241,49 +1238,49 @@ namespace DalleVia_Interface.CLR
                     {
                         g_LineScale.find_i_ref();
 
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
                     if (!home_stop)
                     {
                         g_Motor.Motor_Axis_VMove(3, 1, g_ConPar.home_i_speed);
-                        S.Sleep(500);
+                        Thread.Sleep(500);
                         while (!home_stop)
                         {
-                            S.Sleep(20);
+                            Thread.Sleep(20);
                             if (g_Motor.Motor_Axis_Check_Done(3) == 1)
                             {
                                 break;
                             }
-                            if (MM.Abs(g_Device.real_data[3]) > 1)
+                            if (Math.Abs(g_Device.real_data[3]) > 1)
                             {
                                 g_Motor.Motor_All_Stop();
                             }
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
-                    bool i_found = find_i = MM.Abs(g_Device.real_data[3]) > 1;
+                    bool i_found = find_i = Math.Abs(g_Device.real_data[3]) > 1;
                     if (i_found && !home_stop)
                     {
                         g_Motor.Motor_Axis_VMove(3, -1, g_ConPar.home_i_speed);
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                         while (!home_stop && g_Motor.Motor_Axis_Check_Done(3) == 0)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                     }
                     if (i_found && !home_stop)
                     {
                         //再次回到负极限位置
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                         while (!home_stop && g_Motor.Motor_Axis_Check_Done(3) == 0)
                         {
-                            S.Sleep(100);
+                            Thread.Sleep(100);
                         }
-                        S.Sleep(300);
+                        Thread.Sleep(300);
                         g_MotorG01.G01_Closed_Cycle(0);
-                        S.Sleep(1000);
+                        Thread.Sleep(1000);
                     }
                 
                 }
@@ -1301,13 +1298,13 @@ namespace DalleVia_Interface.CLR
             {
                 find_z = false;
                 g_Motor.Motor_Axis_AMove(2, 1, g_ConPar.home_z_speed, g_ConPar.home_z_acc);
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_Motor.Motor_Axis_AMove(2, 1, g_ConPar.home_z_speed, g_ConPar.home_z_acc);
                 
-                S.Sleep(300);
+                Thread.Sleep(300);
                 while (!home_stop)
                 {
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     if (g_Motor.Motor_Axis_Check_Decl_Switch(2) > 0 || g_Motor.Motor_Axis_Check_Done(2) == 1)
                     {
                         break;
@@ -1316,9 +1313,9 @@ namespace DalleVia_Interface.CLR
                 // This decelerates every axis, not only Z, and relies on the axes moving one at a
                 // time here.
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_z_dcc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_z_dcc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 if (home_stop)
                 {
                     _IsFindRefOk = false;_IsAxisFindOk[2] = false; Done();
@@ -1326,28 +1323,28 @@ namespace DalleVia_Interface.CLR
                 }
 
                 g_LineScale.find_z_ref();
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_LineScale.find_z_ref();
-                S.Sleep(200);
+                Thread.Sleep(200);
 
                 g_Motor.Motor_Axis_AMove(2, -1, g_ConPar.home_z_speed, g_ConPar.home_z_acc);
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_Motor.Motor_Axis_AMove(2, -1, g_ConPar.home_z_speed, g_ConPar.home_z_acc);
-                S.Sleep(300);
+                Thread.Sleep(300);
                 while (!home_stop)
                 {
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     // Z and X count as found above 0.01 in this method. Y, further down, uses 1.
-                    if (g_Motor.Motor_Axis_Check_Decl_Switch(2) < 0 || MM.Abs(g_Device.real_data[2]) >= 0.01 || g_Motor.Motor_Axis_Check_Done(2) == 1)
+                    if (g_Motor.Motor_Axis_Check_Decl_Switch(2) < 0 || Math.Abs(g_Device.real_data[2]) >= 0.01 || g_Motor.Motor_Axis_Check_Done(2) == 1)
                     {
                         break;
                     }
                 }
 
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_z_dcc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_z_dcc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_LineScale.UpdateRefFlag();
                 if (home_stop)
                 {
@@ -1357,19 +1354,19 @@ namespace DalleVia_Interface.CLR
                 uint d_RefFlag = g_Device.RefFlag;
                 // Found if the scale reading moved or the controller flags the Z reference (bit
                 // value 4).
-                find_z = (MM.Abs(g_Device.real_data[2]) > 0.01) || ((d_RefFlag & 4) == 4);
+                find_z = (Math.Abs(g_Device.real_data[2]) > 0.01) || ((d_RefFlag & 4) == 4);
             }
 
             if (x_ref_done)
             {
                 find_x = false;
                 g_Motor.Motor_Axis_AMove(0, -1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_Motor.Motor_Axis_AMove(0, -1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(300);
+                Thread.Sleep(300);
                 while (!home_stop)
                 {
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     if (g_Motor.Motor_Axis_Check_Decl_Switch(0) < 0 || g_Motor.Motor_Axis_Check_Done(0) == 1)
                     {
                         break;
@@ -1378,9 +1375,9 @@ namespace DalleVia_Interface.CLR
                 // X and Y decelerate with their acceleration value. All axes are stopped, as for
                 // Z.
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_xy_acc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_xy_acc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 if (home_stop)
                 {
                     _IsFindRefOk = false; _IsAxisFindOk[0] = false; Done();
@@ -1388,27 +1385,27 @@ namespace DalleVia_Interface.CLR
                 }
 
                 g_LineScale.find_x_ref();
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_LineScale.find_x_ref();
-                S.Sleep(200);
+                Thread.Sleep(200);
 
                 g_Motor.Motor_Axis_AMove(0, 1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_Motor.Motor_Axis_AMove(0, 1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(300);
+                Thread.Sleep(300);
                 while (!home_stop)
                 {
-                    S.Sleep(100);
-                    if (g_Motor.Motor_Axis_Check_Decl_Switch(0) > 0 || MM.Abs(g_Device.real_data[0]) > 0.01 || g_Motor.Motor_Axis_Check_Done(0) == 1)
+                    Thread.Sleep(100);
+                    if (g_Motor.Motor_Axis_Check_Decl_Switch(0) > 0 || Math.Abs(g_Device.real_data[0]) > 0.01 || g_Motor.Motor_Axis_Check_Done(0) == 1)
                     {
                         break;
                     }
                 }
 
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_xy_acc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_xy_acc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_LineScale.UpdateRefFlag();
                 if (home_stop)
                 {
@@ -1416,18 +1413,18 @@ namespace DalleVia_Interface.CLR
                     return;
                 }
                 uint d_RefFlag = g_Device.RefFlag;
-                find_x = !x_ref_done || (MM.Abs(g_Device.real_data[0]) >= 0.01) || ((d_RefFlag & 1) == 1);
+                find_x = !x_ref_done || (Math.Abs(g_Device.real_data[0]) >= 0.01) || ((d_RefFlag & 1) == 1);
             }
             if (y_ref_done)
             {
                 find_y = false;
                 g_Motor.Motor_Axis_AMove(1, -1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_Motor.Motor_Axis_AMove(1, -1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(300);
+                Thread.Sleep(300);
                 while (!home_stop)
                 {
-                    S.Sleep(100);
+                    Thread.Sleep(100);
                     if (g_Motor.Motor_Axis_Check_Decl_Switch(1) < 0 || g_Motor.Motor_Axis_Check_Done(1) == 1)
                     {
                         break;
@@ -1439,27 +1436,27 @@ namespace DalleVia_Interface.CLR
                     return;
                 }
                 g_LineScale.find_y_ref();
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_LineScale.find_y_ref();
-                S.Sleep(200);
+                Thread.Sleep(200);
 
                 g_Motor.Motor_Axis_AMove(1, 1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(100);
+                Thread.Sleep(100);
                 g_Motor.Motor_Axis_AMove(1, 1, g_ConPar.home_xy_speed, g_ConPar.home_xy_acc);
-                S.Sleep(300);
+                Thread.Sleep(300);
                 while (!home_stop)
                 {
-                    S.Sleep(100);
-                    if (g_Motor.Motor_Axis_Check_Decl_Switch(1) > 0 || MM.Abs(g_Device.real_data[1]) > 1 || g_Motor.Motor_Axis_Check_Done(1) == 1)
+                    Thread.Sleep(100);
+                    if (g_Motor.Motor_Axis_Check_Decl_Switch(1) > 0 || Math.Abs(g_Device.real_data[1]) > 1 || g_Motor.Motor_Axis_Check_Done(1) == 1)
                     {
                         break;
                     }
                 }
 
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_xy_acc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_Motor.Motor_All_Decel_Stop(g_ConPar.home_xy_acc);
-                S.Sleep(200);
+                Thread.Sleep(200);
                 g_LineScale.UpdateRefFlag();
                 if (home_stop)
                 {
@@ -1469,7 +1466,7 @@ namespace DalleVia_Interface.CLR
                 uint d_RefFlag = g_Device.RefFlag;
                 // Found if the Y reading passed 1 or the controller flags the Y reference (bit
                 // value 2).
-                find_y = (MM.Abs(g_Device.real_data[1]) > 1) || ((d_RefFlag & 2) == 2);
+                find_y = (Math.Abs(g_Device.real_data[1]) > 1) || ((d_RefFlag & 2) == 2);
 
             }
             _IsAxisFindOk[0] = find_x;
