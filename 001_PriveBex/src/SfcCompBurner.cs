@@ -203,7 +203,7 @@ namespace PriveBex
                 strMsg = strMsgList[1];
                 time_step = 0;
 
-                // Serial numbers are stored only after Write has returned.
+                // Serial numbers are stored only after Write has succeeded.
                 string[] no = new string[4];
 
                 no[0] = EsNoDB.machine_no;

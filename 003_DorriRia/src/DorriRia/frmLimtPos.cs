@@ -306,7 +306,7 @@ namespace DorriRia
 
             // The closure reads the local variables each time it runs, so every Invoke shows the
             // latest values. IsEnabled stays false until the run ends, which keeps the controls
-            // disabled.
+            // disabled unless a stop has re-enabled them.
             Action ac = new Action(delegate
             {
                 txt_x_p_limt_pos.Text = string.Format(strFmt, x_p_pos);
