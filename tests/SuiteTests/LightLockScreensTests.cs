@@ -40,6 +40,15 @@ namespace SuiteTests
                 F<TextBox>(frm, "tb内分区A").Text = "300";
                 Assert.True(Ui.WaitFor(() => Sent(device, "Set_All_8Region") != null && ((int[])Sent(device, "Set_All_8Region")[1])[1] == 300, 5000));
                 Assert.Equal(104, ((int[])Sent(device, "Set_All_8Region")[1])[4]);
+
+                // A typed value outside the sliders' 0..1023 is clamped to it.
+                F<TextBox>(frm, "tb外分区All").Text = "-5";
+                Assert.Equal(0, light.OutVal[8]);
+                F<TextBox>(frm, "tb上光源").Text = "1024";
+                Assert.Equal(1023, light.UpVal);
+                F<TextBox>(frm, "tb内分区A").Text = "2000";
+                Assert.Equal("1023", F<TextBox>(frm, "tb内分区A").Text);
+                F<TextBox>(frm, "tb内分区A").Text = "300";
                 frm.Close();
 
                 light.InVal[1] = 0;

@@ -474,7 +474,7 @@ namespace DorriRia
         #region 文本框值改变时
         /// <summary>
         /// Text that does not parse as an integer, such as empty or partly typed text, is ignored
-        /// and the stored value is kept. Parsed values are stored without a range check.
+        /// and the stored value is kept. Parsed values are clamped to the sliders' 0..1023.
         /// </summary>
         private void tb整体_TextChanged(object sender, EventArgs e)
         {
@@ -484,6 +484,7 @@ namespace DorriRia
             TextBox tb = sender as TextBox;
             int s;
             if (!int.TryParse(tb.Text.Trim(), out s)) return;
+            if (s < 0) { s = 0; } else if (s > 1023) { s = 1023; }
             if (tb == tb上光源)
             {
                 g_Light.cmd_type = 0;
@@ -513,6 +514,7 @@ namespace DorriRia
             TextBox tb = sender as TextBox;
             int s;
             if (!int.TryParse(tb.Text.Trim(), out s)) return;
+            if (s < 0) { s = 0; } else if (s > 1023) { s = 1023; }
             if (tb == tb外分区All)
             {
                 for (int i = 0; i <= 8; i++)
@@ -563,6 +565,7 @@ namespace DorriRia
             TextBox tb = sender as TextBox;
             int s;
             if (!int.TryParse(tb.Text.Trim(), out s)) return;
+            if (s < 0) { s = 0; } else if (s > 1023) { s = 1023; }
             if (tb == tb内分区All)
             {
                 for (int i = 0; i <= 8; i++)
@@ -892,9 +895,8 @@ namespace DorriRia
 
                 v = (int)(v * up_val_scale + 0.5f);
 
-                // Clamped because the text boxes store values without range checks. For example,
-                // 2000 scales to (int)(498.5 + 0.5) = 499 and is drawn as 255, while -10 truncates
-                // to -1 and is drawn as 0.
+                // Clamped to a gray level. The stored values lie in 0..1023, which scales to
+                // 0..255, so this only guards.
                 if (v > 255) v = 255;
                 else if (v < 0) v = 0;
 
