@@ -185,7 +185,7 @@ namespace SuiteTests
                 Assert.Equal(0.003, x, 6);
 
                 Click(frm, "btn读取立体面补偿_Click");
-                Assert.True(Ui.WaitFor(() => Ui.GetField<Button>(frm, "btn读取立体面补偿").Enabled, 30000));
+                Assert.True(Ui.WaitFor(() => Ui.GetField<Button>(frm, "btn读取立体面补偿").Enabled && !SfcCompBurner.Instance.IsDoing, 30000));
                 Assert.Equal("已完成读取21项补偿数据", rtx.Text);
                 Click(frm, "btn校正立体面补偿_Click");
                 Assert.True(Ui.WaitFor(() => rtx.Text.StartsWith("已完成校正"), 30000));
@@ -193,7 +193,7 @@ namespace SuiteTests
                 // A point that differs on the controller stops the check at that point.
                 device.g_SfcCompensation.SetSfcPoint(2, 1, 0, 0.1, y);
                 Click(frm, "btn读取立体面补偿_Click");
-                Assert.True(Ui.WaitFor(() => rtx.Text == "已完成读取21项补偿数据", 30000));
+                Assert.True(Ui.WaitFor(() => rtx.Text == "已完成读取21项补偿数据" && !SfcCompBurner.Instance.IsDoing, 30000));
                 Click(frm, "btn校正立体面补偿_Click");
                 Assert.True(Ui.WaitFor(() => rtx.Text.StartsWith("点 X 0.1"), 30000));
                 frm.Close();
